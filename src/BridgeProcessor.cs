@@ -1213,9 +1213,9 @@ namespace Game
                     break;
             }
 
-            // Nothing is sent when there is no current transmission. Nothing is sent either when
-            // the current one already carries this text, so repeated hails do not resend it.
-            if (current != null && !current.text.Equals(generated))
+            // Nothing is sent when the current transmission already carries this text, so
+            // repeated hails do not resend it.
+            if (current == null || !current.text.Equals(generated))
             {
                 TransmissionUtil.Send(CrewUtil.GetPortraitFrame(ship.species), GameState.inSystem, generated);
             }
@@ -1337,7 +1337,7 @@ namespace Game
             {
                 string text = ProgramState.language.GetText("pirateClue");
 
-                if (current != null && !current.text.Equals(text))
+                if (current == null || !current.text.Equals(text))
                 {
                     TransmissionUtil.Send(CrewUtil.GetPortraitFrame(ship.species), text);
 

@@ -1,0 +1,25 @@
+using System.Diagnostics;
+namespace Game {
+	class ProgramUtil {
+		private static readonly Stopwatch clock = Stopwatch.StartNew();
+
+		public static long GetMillis () {
+			return clock.ElapsedMilliseconds;
+		}
+
+		public static void Message ( string text ) {
+			Show( text, Colour.white );
+		}
+
+		public static void Warn ( string text ) {
+			new Beeper().BeepError();
+			Show( text, Colour.red );
+		}
+
+		private static void Show ( string text, short colour ) {
+			ProgramState.message = text;
+			ProgramState.messageColour = colour;
+			ProgramState.messageTime = GetMillis();
+		}
+	}
+}
