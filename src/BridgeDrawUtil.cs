@@ -24,6 +24,11 @@ namespace Game {
 			}
 			DrawChat( GameState.leftBridgeChat, GameState.leftBridgeCrew, 1 );
 			DrawChat( GameState.rightBridgeChat, GameState.rightBridgeCrew, ProgramState.midScreenX );
+			Transmission transmission = TransmissionUtil.GetCurrent();
+			if ( GameState.transmissionsOpen && transmission != null ) {
+				Graphics2D.DrawText( Colour.gold, ProgramState.language.GetText( "incomingTransmission" ), ProgramState.midScreenX - 20, ProgramState.midScreenY - 4 );
+				Graphics2D.DrawText( Colour.white, transmission.text, ProgramState.midScreenX - 20, ProgramState.midScreenY - 3 );
+			}
 			if ( GameState.destructionSystemOn ) {
 				DrawDestructScreen();
 			}

@@ -41,14 +41,14 @@ namespace Game {
 		}
 
 		/// <summary>
-		/// Draws text from (x, y): &lt;br/&gt; starts a new line and &lt;tab/&gt; indents by
+		/// Draws text on black from (x, y): &lt;br/&gt; starts a new line and &lt;tab/&gt; indents by
 		/// two. Returns the number of lines drawn.
 		/// </summary>
 		public static int DrawText ( short colour, string text, int x, int y ) {
 			string[] lines = text.Replace( "<tab/>", "  " ).Split( "<br/>" );
 			for ( int i = 0; i < lines.Length; i++ ) {
 				for ( int j = 0; j < lines[i].Length; j++ ) {
-					DrawCharacter( colour, lines[i][j], x + j, y + i );
+					DrawCharacter( colour, Colour.black, lines[i][j], x + j, y + i );
 				}
 			}
 			return lines.Length;
