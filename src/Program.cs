@@ -17,6 +17,7 @@ namespace Game {
 			Input input = new Input();
 			Beeper beeper = new Beeper();
 			BridgeProcessor bridgeProcessor = new BridgeProcessor( input, beeper );
+			OutsideProcessor outsideProcessor = new OutsideProcessor();
 			CosmosGenerator.Generate();
 			PlayerUtil.Reset();
 			Console.TreatControlCAsInput = true;
@@ -26,7 +27,7 @@ namespace Game {
 				do {
 					input.Update();
 					Thread.Sleep( 30 );
-				} while ( Frame( input, bridgeProcessor, beeper ) );
+				} while ( Frame( input, bridgeProcessor, outsideProcessor, beeper ) );
 			} finally {
 				Console.Write( "\u001b[0m\u001b[2J\u001b[?1049l" );
 				Console.CursorVisible = true;
@@ -37,7 +38,7 @@ namespace Game {
 		/// One frame after the input: the screen's processor, the timers, drawing and one flush.
 		/// Returns false when the player quits.
 		/// </summary>
-		public static bool Frame ( Input input, BridgeProcessor bridgeProcessor, Beeper beeper ) {
+		public static bool Frame ( Input input, BridgeProcessor bridgeProcessor, OutsideProcessor outsideProcessor, Beeper beeper ) {
 			if ( input.ctrl && Sdars.key == ConsoleKey.C ) {
 				return false;
 			}
@@ -56,11 +57,17 @@ namespace Game {
 			if ( ProgramState.typing ) {
 				ProcessSearchForShip( input );
 			}
-			if ( GameState.room == (byte) Interior.BRIDGE ) {
+			if ( GameState.userInterface == 0 ) {
+				if ( !outsideProcessor.Process() ) {
+					return false;
+				}
+			} else if ( GameState.room == (byte) Interior.BRIDGE ) {
 				bridgeProcessor.Process();
 			}
 			ProcessTimers( currentTime, beeper );
-			if ( GameState.room == (byte) Interior.BRIDGE ) {
+			if ( GameState.userInterface == 0 ) {
+				outsideProcessor.Draw();
+			} else if ( GameState.room == (byte) Interior.BRIDGE ) {
 				BridgeDrawUtil.Draw();
 			}
 			Sdars.Draw();
@@ -81,6 +88,13 @@ namespace Game {
 			if ( currentTime >= lastParticlesUpdate + 50L ) {
 				foreach ( ShipParticle particle in GameState.shipParticles ) {
 					ParticleUtil.ProcessShipParticle( particle );
+				}
+				foreach ( GravityParticle particle in GameState.gravityParticles ) {
+					if ( particle != null && particle.ticks > 0 ) {
+						particle.x += particle.vx;
+						particle.z += particle.vz;
+						particle.ticks--;
+					}
 				}
 				lastParticlesUpdate = currentTime;
 			}

@@ -62,6 +62,18 @@ namespace Game {
 			new SdarsButton( 61, "sdarsHail", ConsoleKey.H ),
 			new SdarsButton( 80, "sdarsBuyShip", ConsoleKey.P )
 		};
+		public static readonly SdarsButton[] OUTSIDE_MENU = {
+			new SdarsButton( 62, "sdarsGo", ConsoleKey.G ),
+			new SdarsButton( 63, "sdarsFlagSystem", ConsoleKey.F ),
+			new SdarsButton( 64, "sdarsBack", ConsoleKey.B ),
+			new SdarsButton( 65, "sdarsQuit", ConsoleKey.Q )
+		};
+		public static readonly SdarsButton[] OUTSIDE_HOP_MENU = {
+			new SdarsButton( 66, null, ConsoleKey.UpArrow, true ),
+			new SdarsButton( 67, null, ConsoleKey.RightArrow, true ),
+			new SdarsButton( 68, null, ConsoleKey.DownArrow, true ),
+			new SdarsButton( 69, null, ConsoleKey.LeftArrow, true )
+		};
 
 		private static bool[] CreateAvailableActions () {
 			bool[] actions = new bool[113];

@@ -20,7 +20,8 @@ namespace Game.Tests {
 			Input input = new Input();
 			BridgeProcessor bridge = new BridgeProcessor( input, new Beeper() );
 			GameState.bridgeInterface = 2;
-			Assert.True( Program.Frame( input, bridge, new Beeper() ) );
+			GameState.userInterface = 1;
+			Assert.True( Program.Frame( input, bridge, new OutsideProcessor(), new Beeper() ) );
 			string screen = string.Join( "\n", Enumerable.Range( 0, Graphics2D.screen.GetLength( 1 ) ).Select( y => new string( Enumerable.Range( 0, Graphics2D.screen.GetLength( 0 ) ).Select( x => Graphics2D.screen[x, y].Character ).ToArray() ) ) );
 			Assert.Contains( ProgramState.language.GetText( "localShips" ), screen );
 			Assert.Contains( ShipUtil.GetFullStatus( GameState.transientSystemShips[0] ), screen );
