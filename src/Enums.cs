@@ -273,6 +273,10 @@ namespace Game {
 	enum Interior {
 		BRIDGE = 1,
 		PIRATE,
+		CARGO_BAY,
+		PARTS_SHOP,
+		CORRIDOR,
+		ADDONS_SHOP,
 	}
 	enum Perspective {
 		MID = 1,

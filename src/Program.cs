@@ -18,6 +18,7 @@ namespace Game {
 			Beeper beeper = new Beeper();
 			BridgeProcessor bridgeProcessor = new BridgeProcessor( input, beeper );
 			OutsideProcessor outsideProcessor = new OutsideProcessor();
+			RoomProcessor roomProcessor = new RoomProcessor();
 			CosmosGenerator.Generate();
 			PlayerUtil.Reset();
 			Console.TreatControlCAsInput = true;
@@ -27,7 +28,7 @@ namespace Game {
 				do {
 					input.Update();
 					Thread.Sleep( 30 );
-				} while ( Frame( input, bridgeProcessor, outsideProcessor, beeper ) );
+				} while ( Frame( input, bridgeProcessor, outsideProcessor, roomProcessor, beeper ) );
 			} finally {
 				Console.Write( "\u001b[0m\u001b[2J\u001b[?1049l" );
 				Console.CursorVisible = true;
@@ -38,7 +39,7 @@ namespace Game {
 		/// One frame after the input: the screen's processor, the timers, drawing and one flush.
 		/// Returns false when the player quits.
 		/// </summary>
-		public static bool Frame ( Input input, BridgeProcessor bridgeProcessor, OutsideProcessor outsideProcessor, Beeper beeper ) {
+		public static bool Frame ( Input input, BridgeProcessor bridgeProcessor, OutsideProcessor outsideProcessor, RoomProcessor roomProcessor, Beeper beeper ) {
 			if ( input.ctrl && Sdars.key == ConsoleKey.C ) {
 				return false;
 			}
@@ -57,18 +58,24 @@ namespace Game {
 			if ( ProgramState.typing ) {
 				ProcessSearchForShip( input );
 			}
+			// Leave goes back to the corridor, so the corridor itself offers no Leave.
+			Sdars.availableActions[19] = GameState.room != (byte) Interior.CORRIDOR;
 			if ( GameState.userInterface == 0 ) {
 				if ( !outsideProcessor.Process() ) {
 					return false;
 				}
 			} else if ( GameState.room == (byte) Interior.BRIDGE ) {
 				bridgeProcessor.Process();
+			} else {
+				roomProcessor.Process();
 			}
 			ProcessTimers( currentTime, beeper );
 			if ( GameState.userInterface == 0 ) {
 				outsideProcessor.Draw();
 			} else if ( GameState.room == (byte) Interior.BRIDGE ) {
 				BridgeDrawUtil.Draw();
+			} else {
+				roomProcessor.Draw();
 			}
 			Sdars.Draw();
 			DrawMessage( currentTime );

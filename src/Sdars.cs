@@ -74,6 +74,22 @@ namespace Game {
 			new SdarsButton( 68, null, ConsoleKey.DownArrow, true ),
 			new SdarsButton( 69, null, ConsoleKey.LeftArrow, true )
 		};
+		public static readonly SdarsButton[] CORRIDOR_MENU = {
+			new SdarsButton( 70, "sdarsBridge", ConsoleKey.R ),
+			new SdarsButton( 71, "sdarsCargoBay", ConsoleKey.C ),
+			new SdarsButton( 72, "sdarsPartsShop", ConsoleKey.P ),
+			new SdarsButton( 73, "sdarsAddonsShop", ConsoleKey.A )
+		};
+		public static readonly SdarsButton[] CARGO_BAY_MENU = {
+			new SdarsButton( 74, "sdarsJettison", ConsoleKey.J )
+		};
+		public static readonly SdarsButton[] SHOP_MENU = {
+			new SdarsButton( 75, "sdarsBuy", ConsoleKey.Spacebar ),
+			new SdarsButton( 76, "sdarsSell", ConsoleKey.Backspace )
+		};
+		public static readonly SdarsButton[] ADDONS_SHOP_MENU = {
+			new SdarsButton( 77, "sdarsInstall", ConsoleKey.Spacebar )
+		};
 
 		private static bool[] CreateAvailableActions () {
 			bool[] actions = new bool[113];
@@ -104,15 +120,15 @@ namespace Game {
 		}
 
 		/// <summary>
-		/// Draws the menus asked this frame, a button a line: the hotkey in red, then the label,
-		/// grey while the action is unavailable.
+		/// Draws the menus asked this frame, a button a line: a letter hotkey in red (the labels of
+		/// other keys name them), then the label, grey while the action is unavailable.
 		/// </summary>
 		public static void Draw () {
 			int y = 1;
 			foreach ( SdarsButton[] menu in shown ) {
 				foreach ( SdarsButton button in menu ) {
 					if ( button.label != null ) {
-						Graphics2D.DrawCharacter( Colour.red, Colour.black, button.key.ToString()[0], 1, y );
+						Graphics2D.DrawCharacter( Colour.red, Colour.black, ( button.key >= ConsoleKey.A && button.key <= ConsoleKey.Z ) ? button.key.ToString()[0] : ' ', 1, y );
 						Graphics2D.DrawText( availableActions[button.action] ? Colour.white : Colour.dark_grey, ProgramState.language.GetText( button.label ), 3, y++ );
 					}
 				}

@@ -21,7 +21,7 @@ namespace Game.Tests {
 			BridgeProcessor bridge = new BridgeProcessor( input, new Beeper() );
 			GameState.bridgeInterface = 2;
 			GameState.userInterface = 1;
-			Assert.True( Program.Frame( input, bridge, new OutsideProcessor(), new Beeper() ) );
+			Assert.True( Program.Frame( input, bridge, new OutsideProcessor(), new RoomProcessor(), new Beeper() ) );
 			string screen = string.Join( "\n", Enumerable.Range( 0, Graphics2D.screen.GetLength( 1 ) ).Select( y => new string( Enumerable.Range( 0, Graphics2D.screen.GetLength( 0 ) ).Select( x => Graphics2D.screen[x, y].Character ).ToArray() ) ) );
 			Assert.Contains( ProgramState.language.GetText( "localShips" ), screen );
 			Assert.Contains( ShipUtil.GetFullStatus( GameState.transientSystemShips[0] ), screen );
