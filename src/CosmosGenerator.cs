@@ -6,20 +6,22 @@ namespace Game {
 	/// </summary>
 	class CosmosGenerator {
 		private static readonly Random random = new Random();
-		private const int SIDE = 3, SPACING = 10;
+		// System 7 lies in a corner of the cosmos, at its rim.
+		private const int SIDE = 3, SPACING = 10, PIRATE_SYSTEM = 7;
 
 		/// <summary>
 		/// System 0 lies at the centre of the cosmos with a sun and one entity of each type the
-		/// bridge handles; a pirate with a bounty and a freighter wait there.
+		/// bridge handles; a pirate with a bounty and a freighter wait there. The dead star at the
+		/// rim keeps a station that pirates run.
 		/// </summary>
 		public static void Generate () {
 			GameState.cosmosName = GenerationConstant.SYSTEM_NAMES[random.Next( GenerationConstant.SYSTEM_NAMES.Length )];
 			GameState.systems = new System[SIDE * SIDE];
 			for ( int i = 0; i < GameState.systems.Length; i++ ) {
 				int column = ( i + SIDE * SIDE / 2 ) % SIDE, row = ( i + SIDE * SIDE / 2 ) / SIDE % SIDE;
-				System system = new System( GenerationConstant.SYSTEM_NAMES[i % GenerationConstant.SYSTEM_NAMES.Length], ( column - 1 ) * SPACING, ( row - 1 ) * SPACING, ( i == 0 ) ? (byte) Centre.yellow_main_sequence : (byte) random.Next( 1, 53 ) );
+				System system = new System( GenerationConstant.SYSTEM_NAMES[i % GenerationConstant.SYSTEM_NAMES.Length], ( column - 1 ) * SPACING, ( row - 1 ) * SPACING, ( i == 0 ) ? (byte) Centre.yellow_main_sequence : ( i == PIRATE_SYSTEM ) ? (byte) Centre.black_dwarf : (byte) random.Next( 1, 53 ) );
 				GameState.systems[i] = system;
-				byte[] types = ( i == 0 ) ? new byte[] { 3, 1, 2, 4, 5, 7, 8, 9, 11, 12 } : new byte[] { 3, (byte) random.Next( 1, 6 ), (byte) random.Next( 7, 13 ) };
+				byte[] types = ( i == 0 ) ? new byte[] { 3, 1, 2, 4, 5, 7, 8, 9, 11, 12 } : new byte[] { 3, (byte) random.Next( 1, 6 ), ( i == PIRATE_SYSTEM ) ? (byte) 7 : (byte) random.Next( 7, 13 ) };
 				system.entities = new Entity[types.Length];
 				for ( int j = 0; j < types.Length; j++ ) {
 					system.entities[j] = GenerateEntity( system, types[j], 40 + j * 25 );

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -24,7 +25,7 @@ namespace Game.Tests {
 			Entity planet = system.entities.Last();
 			Assert.Equal( (byte) EntityType.PLANETOID, planet.type );
 			Assert.InRange( planet.size, 5, 8 );
-			Assert.Equal( 1, CountAir( planet, (byte) Tile.petroop_pump ) );
+			Assert.Equal( 1, Count( planet, planet.GetAirRaw, (byte) Tile.petroop_pump ) );
 			Assert.False( SystemUtil.AddPlanet() );
 			Assert.False( SystemUtil.AddStation() );
 			Assert.False( SystemUtil.AddSpores() );
@@ -52,15 +53,24 @@ namespace Game.Tests {
 				}
 				SystemUtil.SpawnHive( system, entity );
 			}
-			Assert.Equal( 1, CountAir( planet, (byte) Tile.tytopop_hive ) );
-			Assert.Equal( 0, CountAir( rocks, (byte) Tile.tytopop_hive ) );
+			Assert.Equal( 1, Count( planet, planet.GetAirRaw, (byte) Tile.tytopop_hive ) );
+			Assert.Equal( 0, Count( rocks, rocks.GetAirRaw, (byte) Tile.tytopop_hive ) );
+			// Hive ground is cleared back to the planet's clear tile.
+			for ( int x = 0; x < planet.GetWidth(); x++ ) {
+				for ( int z = 0; z < planet.GetEditableDepth(); z++ ) {
+					planet.SetGroundRaw( x, z, (byte) Tile.tytopop_hive );
+					planet.SetAirRaw( x, z, 0 );
+				}
+			}
+			SystemUtil.SpawnHive( system, planet );
+			Assert.Equal( 1, Count( planet, planet.GetGroundRaw, planet.GetClearTile() ) );
 		}
 
-		private static int CountAir ( Entity entity, byte tile ) {
+		private static int Count ( Entity entity, Func<int, int, byte> layer, byte tile ) {
 			int count = 0;
 			for ( int x = 0; x < entity.GetWidth(); x++ ) {
 				for ( int z = 0; z < entity.GetEditableDepth(); z++ ) {
-					count += ( entity.GetAirRaw( x, z ) == tile ) ? 1 : 0;
+					count += ( layer( x, z ) == tile ) ? 1 : 0;
 				}
 			}
 			return count;
