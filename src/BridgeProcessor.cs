@@ -998,9 +998,11 @@ namespace Game
                     if (ship.faction == 4)
                     {
                         // Orders can be added only while inside an entity at zoom 500. Setting the
-                        // current order here also needs the ship to already have orders.
+                        // current order here, like changing its type, also needs the ship to
+                        // already have orders.
                         Sdars.availableActions[56] = GameState.inEntity > -1 && GameState.zoom == 500;
                         Sdars.availableActions[57] = GameState.inEntity > -1 && GameState.zoom == 500 && ship.HasOrders();
+                        Sdars.availableActions[58] = ship.HasOrders();
 
                         switch (Sdars.GetAction(Sdars.BRIDGE_FLEET_MANAGEMENT_FRIEND_LEFT_MENU))
                         {

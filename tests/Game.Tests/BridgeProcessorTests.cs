@@ -115,6 +115,9 @@ namespace Game.Tests {
 			InterfaceUtil.UpdateAvailableShips();
 			GameState.bridgeInterface = 2;
 			GameState.selectedShip = GameState.transientSystemShips.IndexOf( ship );
+			// Without orders there is no type to change.
+			TestGame.Press( bridge, ConsoleKey.C );
+			Assert.Empty( ship.orders );
 			TestGame.Press( bridge, ConsoleKey.N );
 			TestGame.Press( bridge, ConsoleKey.N );
 			Assert.Equal( 2, ship.orders.Count );
