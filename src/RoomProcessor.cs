@@ -104,14 +104,7 @@ namespace Game {
 		}
 
 		private static void ProcessShop ( Entity entity ) {
-			switch ( Sdars.GetAction( Sdars.VERTICAL_MENU ) ) {
-				case 2:
-					ShopUtil.MoveShopChoiceUp();
-					break;
-				case 3:
-					ShopUtil.MoveShopChoiceDown();
-					break;
-			}
+			MoveShopChoice();
 			switch ( Sdars.GetAction( Sdars.SHOP_MENU ) ) {
 				case 75:
 					ShopUtil.BuyFromShop( entity );
@@ -127,14 +120,7 @@ namespace Game {
 		/// slots are taken.
 		/// </summary>
 		private static void ProcessAddonsShop () {
-			switch ( Sdars.GetAction( Sdars.VERTICAL_MENU ) ) {
-				case 2:
-					ShopUtil.MoveShopChoiceUp();
-					break;
-				case 3:
-					ShopUtil.MoveShopChoiceDown();
-					break;
-			}
+			MoveShopChoice();
 			if ( Sdars.GetAction( Sdars.ADDONS_SHOP_MENU ) == 77 ) {
 				ShopItem addon = GameState.currentMenu[GameState.menuChoice];
 				if ( AttributeUtil.Contains( GameState.addons, (byte) addon.ItemId ) || !AttributeUtil.Contains( GameState.addons, 0 ) ) {
@@ -146,6 +132,17 @@ namespace Game {
 				}
 				GameState.chits -= addon.BuyPrice;
 				AttributeUtil.Add( GameState.addons, (byte) addon.ItemId );
+			}
+		}
+
+		private static void MoveShopChoice () {
+			switch ( Sdars.GetAction( Sdars.VERTICAL_MENU ) ) {
+				case 2:
+					ShopUtil.MoveShopChoiceUp();
+					break;
+				case 3:
+					ShopUtil.MoveShopChoiceDown();
+					break;
 			}
 		}
 

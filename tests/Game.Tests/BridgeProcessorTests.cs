@@ -132,12 +132,17 @@ namespace Game.Tests {
 			Assert.Equal( 0, GameState.selectedOrder );
 		}
 
+		private static Ship SelectLocalShip ( Faction faction ) {
+			GameState.bridgeInterface = 2;
+			Ship found = GameState.transientSystemShips.First( ship => ship.faction == (byte) faction );
+			GameState.selectedShip = GameState.transientSystemShips.IndexOf( found );
+			return found;
+		}
+
 		[Fact]
 		public void HailingABountyPirateGetsAnApology () {
-			GameState.bridgeInterface = 2;
-			Ship pirate = GameState.transientSystemShips.First( ship => ship.faction == (byte) Faction.PIRACY );
+			Ship pirate = SelectLocalShip( Faction.PIRACY );
 			Assert.Contains( pirate.transientIndex, GameState.bounties );
-			GameState.selectedShip = GameState.transientSystemShips.IndexOf( pirate );
 			TestGame.Press( bridge, ConsoleKey.H );
 			Assert.True( InventoryUtil.Contains( (byte) Tile.apology ) );
 			Assert.Equal( (byte) Faction.FREIGHT, pirate.faction );
@@ -147,9 +152,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void HailingAFreighterGetsAnAnswer () {
-			GameState.bridgeInterface = 2;
-			Ship freighter = GameState.transientSystemShips.First( ship => ship.faction == (byte) Faction.FREIGHT );
-			GameState.selectedShip = GameState.transientSystemShips.IndexOf( freighter );
+			Ship freighter = SelectLocalShip( Faction.FREIGHT );
 			TestGame.Press( bridge, ConsoleKey.H );
 			Assert.Equal( ProgramState.language.GetText( "hailedTransmission" ), GameState.leftBridgeChat );
 			Assert.NotNull( TransmissionUtil.GetCurrent() );
@@ -157,9 +160,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void BuyingAShipNeedsTheChits () {
-			GameState.bridgeInterface = 2;
-			Ship freighter = GameState.transientSystemShips.First( ship => ship.faction == (byte) Faction.FREIGHT );
-			GameState.selectedShip = GameState.transientSystemShips.IndexOf( freighter );
+			Ship freighter = SelectLocalShip( Faction.FREIGHT );
 			TestGame.Press( bridge, ConsoleKey.P );
 			Assert.Equal( ProgramState.language.GetText( "noFunds" ), ProgramState.message );
 			Assert.Equal( (byte) Faction.FREIGHT, freighter.faction );
