@@ -135,6 +135,10 @@ namespace Game {
 		land,
 		air,
 	}
+	/// <summary>
+	/// There are 17 members for the 16 values 240-255, so plasnon2 takes 256, the one free value
+	/// before the addons.
+	/// </summary>
 	enum Collectible {
 		juice = 240,
 		fluff,
@@ -289,6 +293,9 @@ namespace Game {
 		SYSTEM,
 		ENTITY,
 	}
+	/// <summary>
+	/// Follows the order types 0-4 that the fleet menus cycle through.
+	/// </summary>
 	enum ShipOrderAction {
 		EXCHANGE = 5,
 	}
