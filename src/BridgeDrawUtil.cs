@@ -22,8 +22,7 @@ namespace Game {
 					DrawStats( system, entity, x );
 					break;
 			}
-			DrawChat( GameState.leftBridgeChat, GameState.leftBridgeCrew, 1 );
-			DrawChat( GameState.rightBridgeChat, GameState.rightBridgeCrew, ProgramState.midScreenX );
+			DrawChat( GameState.rightBridgeChat, GameState.rightBridgeCrew, DrawChat( GameState.leftBridgeChat, GameState.leftBridgeCrew, ProgramState.screenHeight - 3 ) );
 			Transmission transmission = TransmissionUtil.GetCurrent();
 			if ( GameState.transmissionsOpen && transmission != null ) {
 				Graphics2D.DrawText( Colour.gold, ProgramState.language.GetText( "incomingTransmission" ), ProgramState.midScreenX - 20, ProgramState.midScreenY - 4 );
@@ -101,15 +100,18 @@ namespace Game {
 		}
 
 		/// <summary>
-		/// A crew member's chat: the rank and species of the speaker above the text.
+		/// A crew member's chat above row bottom: the rank and species of the speaker, then the
+		/// text. Returns the row above it, where the next chat ends.
 		/// </summary>
-		private static void DrawChat ( string chat, byte crewIndex, int x ) {
-			if ( chat != null ) {
-				string speaker = ProgramState.language.GetText( "commander" ) + ProgramState.language.GetText( ( GameState.crew[crewIndex, 0] == 7 ) ? "doggo" : "catto" );
-				int y = ProgramState.screenHeight - 3 - chat.Split( "<br/>" ).Length;
-				Graphics2D.DrawText( Colour.gold, speaker, x, y );
-				Graphics2D.DrawText( Colour.white, chat, x, y + 1 );
+		private static int DrawChat ( string chat, byte crewIndex, int bottom ) {
+			if ( chat == null ) {
+				return bottom;
 			}
+			string speaker = ProgramState.language.GetText( "commander" ) + ProgramState.language.GetText( ( GameState.crew[crewIndex, 0] == 7 ) ? "doggo" : "catto" );
+			int y = bottom - chat.Split( "<br/>" ).Length;
+			Graphics2D.DrawText( Colour.gold, speaker, 1, y );
+			Graphics2D.DrawText( Colour.white, chat, 1, y + 1 );
+			return y - 1;
 		}
 
 		private static void DrawDestructScreen () {
