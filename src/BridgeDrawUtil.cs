@@ -7,7 +7,7 @@ namespace Game {
 		public static void Draw () {
 			System system = PlayerUtil.GetCurrentSystem();
 			Entity entity = PlayerUtil.GetCurrentEntity( system );
-			SpaceDrawUtil.DrawBackground( system, entity, SystemUtil.HasSun( system ) );
+			SpaceDrawUtil.DrawBackground( system, entity, SystemUtil.HasLightSource( system ) );
 			DrawViewFrame();
 			int x = ProgramState.screenWidth - 42;
 			switch ( GameState.bridgeInterface ) {

@@ -47,6 +47,8 @@ namespace Game {
 				ParticleUtil.EjectBinary( SystemUtil.GetOrbitSize( system.type ), SystemUtil.GetOrbitSize( system.type ), Colour.gold, Colour.pink );
 				lastBinaryEjection = ProgramUtil.GetMillis();
 			}
+			// Ships come and go as they move, so the list of those here is made anew each frame.
+			InterfaceUtil.UpdateAvailableShips();
 			return true;
 		}
 
@@ -79,7 +81,6 @@ namespace Game {
 			GameState.systemPosZ = target.z;
 			GameState.inEntity = GameState.targetEntity;
 			GameState.bodyAvailable = true;
-			InterfaceUtil.UpdateAvailableShips();
 		}
 
 		/// <summary>
@@ -110,7 +111,6 @@ namespace Game {
 			GameState.targetEntity = 0;
 			GameState.bodyAvailable = false;
 			ParticleUtil.Reset();
-			InterfaceUtil.UpdateAvailableShips();
 			if ( GameState.petroop <= 1 ) {
 				ProgramUtil.Message( ProgramState.language.GetText( ( GameState.petroop == 1 ) ? "lowPetroop" : "noPetroop" ) );
 			}
@@ -118,7 +118,7 @@ namespace Game {
 
 		public void Draw () {
 			System system = PlayerUtil.GetCurrentSystem();
-			bool lit = SystemUtil.HasSun( system );
+			bool lit = SystemUtil.HasLightSource( system );
 			SpaceDrawUtil.SetSystemSpaceColour( (byte) ( ( system.type == (byte) Centre.nebula ) ? 3 : SystemUtil.HasInterference( system ) ? 2 : 0 ) );
 			SpaceDrawUtil.DrawSystemStars( system );
 			int centreX = ProgramState.midScreenX, centreY = ProgramState.midScreenY;

@@ -1,10 +1,8 @@
-using System.Diagnostics;
+using System;
 namespace Game {
 	class ProgramUtil {
-		private static readonly Stopwatch clock = Stopwatch.StartNew();
-
 		public static long GetMillis () {
-			return clock.ElapsedMilliseconds;
+			return Environment.TickCount64;
 		}
 
 		public static void Message ( string text ) {

@@ -36,8 +36,8 @@ namespace Game {
 		}
 
 		/// <summary>
-		/// One step toward the current order: a cosmos unit toward its system, then up to 10
-		/// system units toward its entity. At the entity the order's action is carried out and the
+		/// One step toward the current order: one hop to its system, then up to 10 system units
+		/// toward its entity. At the entity the order's action is carried out and the
 		/// next order follows.
 		/// </summary>
 		public void Process () {
@@ -50,8 +50,8 @@ namespace Game {
 			int[] order = orders[orderIndex];
 			System system = GameState.systems[order[0]];
 			if ( cosmosX != system.x || cosmosZ != system.z ) {
-				cosmosX += Math.Sign( system.x - cosmosX );
-				cosmosZ += Math.Sign( system.z - cosmosZ );
+				cosmosX = system.x;
+				cosmosZ = system.z;
 				currentAction = (byte) ShipAction.COSMOS;
 				currentSystem = null;
 				currentEntity = null;

@@ -163,6 +163,7 @@ namespace Game {
 				}
 			}
 			Reset();
+			CrewUtil.GiveStartCrew();
 		}
 
 		/// <summary>
@@ -220,12 +221,14 @@ namespace Game {
 		public static void AddLeftBridgeChat ( string chat, byte crewIndex ) {
 			GameState.leftBridgeChat = chat;
 			GameState.leftBridgeCrew = crewIndex;
+			GameState.lastBridgeMessageTime = ProgramUtil.GetMillis();
 			GameState.transmissionsOpen = false;
 		}
 
 		public static void AddRightBridgeChat ( string message, byte crewIndex ) {
 			GameState.rightBridgeChat = message;
 			GameState.rightBridgeCrew = crewIndex;
+			GameState.lastBridgeMessageTime = ProgramUtil.GetMillis();
 			GameState.transmissionsOpen = false;
 		}
 

@@ -55,6 +55,17 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void AChatIsGoneThirtySecondsAfterItWasPosted () {
+			TestGame.GoTo( 1 );
+			TestGame.Press( bridge, ConsoleKey.S );
+			bridge.Process();
+			Assert.NotNull( GameState.leftBridgeChat );
+			GameState.lastBridgeMessageTime -= 30001;
+			bridge.Process();
+			Assert.Null( GameState.leftBridgeChat );
+		}
+
+		[Fact]
 		public void ZapOfAScannedDrengelusLeavesAHeartAndAFine () {
 			Entity drengelus = TestGame.GoTo( 9 );
 			TestGame.Press( bridge, ConsoleKey.S );

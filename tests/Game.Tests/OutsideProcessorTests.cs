@@ -54,6 +54,17 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void AShipArrivingHereIsListedAfterTheNextFrame () {
+			Ship ship = Array.Find( GameState.ships, ship => ship != null && !GameState.transientSystemShips.Contains( ship ) );
+			ship.active = true;
+			ship.orders.Clear();
+			ship.orders.Add( new[] { 0, 0, 0, 0, 0 } );
+			ship.Process();
+			Press( 0 );
+			Assert.Contains( ship, GameState.transientSystemShips );
+		}
+
+		[Fact]
 		public void HopsAreRefusedWithoutPetroopOrWithSelfDestructOn () {
 			GameState.petroop = 0;
 			Press( ConsoleKey.RightArrow, true );

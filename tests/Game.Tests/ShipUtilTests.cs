@@ -23,6 +23,7 @@ namespace Game.Tests {
 			Assert.Null( GameState.systems[0].entities[index] );
 			Assert.False( GameState.destructionSystemOn );
 			Assert.False( Resource.wallTextures[16].animated );
+			Assert.True( ActionUtil.CanPerform( (byte) ActionKey.ship_scan ) );
 			ShipUtil.ProcessSelfDestructCountdown( new Beeper() );
 			Assert.Equal( 0, GameState.destructionCountdown );
 		}
@@ -73,14 +74,15 @@ namespace Game.Tests {
 		}
 
 		[Fact]
-		public void ProcessShipsKeepsEveryOtherShipUnderFiveOrders () {
-			for ( int i = 0; i < 500; i++ ) {
+		public void ProcessShipsKeepsEveryOtherShipUnderFiveOrdersAndNoneStranded () {
+			for ( int i = 0; i < 3000; i++ ) {
 				ShipUtil.ProcessShips();
 				Assert.InRange( GameState.runningProcessShipIndex, 0, GameState.shipCount );
 			}
 			for ( int i = 0; i < GameState.shipCount; i++ ) {
 				Assert.InRange( GameState.ships[i].orders.Count, 0, 4 );
 				Assert.All( GameState.ships[i].orders, order => Assert.Equal( (int) ShipOrderAction.EXCHANGE, order[4] ) );
+				Assert.True( GameState.ships[i].HasOrders() || CosmosUtil.FindSystemIndex( GameState.ships[i].cosmosX, GameState.ships[i].cosmosZ ) > -1 );
 			}
 		}
 
