@@ -281,6 +281,7 @@ namespace Game {
 		PARTS_SHOP,
 		CORRIDOR,
 		ADDONS_SHOP,
+		BOUNTIES,
 	}
 	enum Perspective {
 		MID = 1,

@@ -7,20 +7,18 @@ namespace Game {
 	class Program {
 		private static long lastShipsUpdate, lastCountdownStep, lastParticlesUpdate, lastClockTick, lastHiveSpawn, lastSporeSpawn;
 
-		public static void Main () {
+		public static void Main ( string[] args ) {
 			ProgramState.screenWidth = Console.WindowWidth;
 			ProgramState.screenHeight = Console.WindowHeight;
 			ProgramState.midScreenX = (short) ( ProgramState.screenWidth / 2 );
 			ProgramState.midScreenY = (short) ( ProgramState.screenHeight / 2 );
 			ProgramState.halfMidScreenY = ProgramState.midScreenY / 2;
-			ProgramState.language = new DefaultLanguage();
 			Input input = new Input();
 			Beeper beeper = new Beeper();
 			BridgeProcessor bridgeProcessor = new BridgeProcessor( input, beeper );
 			OutsideProcessor outsideProcessor = new OutsideProcessor();
 			RoomProcessor roomProcessor = new RoomProcessor();
-			CosmosGenerator.Generate();
-			PlayerUtil.Reset();
+			NewGame( args );
 			Console.TreatControlCAsInput = true;
 			Console.CursorVisible = false;
 			Console.Write( "\u001b[?1049h" );
@@ -33,6 +31,17 @@ namespace Game {
 				Console.Write( "\u001b[0m\u001b[2J\u001b[?1049l" );
 				Console.CursorVisible = true;
 			}
+		}
+
+		/// <summary>
+		/// A new game, cattos in normal mode unless the start options say doggos or unlimited.
+		/// </summary>
+		public static void NewGame ( string[] options ) {
+			ProgramState.language = new DefaultLanguage();
+			GameState.doggos = Array.IndexOf( options, "doggos" ) > -1;
+			GameState.unlimitedMode = Array.IndexOf( options, "unlimited" ) > -1;
+			CosmosGenerator.Generate();
+			PlayerUtil.Reset();
 		}
 
 		/// <summary>

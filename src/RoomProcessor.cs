@@ -2,7 +2,7 @@ using System;
 namespace Game {
 	/// <summary>
 	/// The rooms of the ship other than the bridge: the corridor (room 5) that leads to the
-	/// others, the cargo bay, and the shops and addons shop of a station the ship is at.
+	/// others, the cargo bay, and the shops, addons shop and bounties of a station the ship is at.
 	/// </summary>
 	class RoomProcessor {
 		public void Process () {
@@ -29,6 +29,8 @@ namespace Game {
 				case (byte) Interior.ADDONS_SHOP:
 					ProcessAddonsShop();
 					break;
+				case (byte) Interior.BOUNTIES:
+					break;
 				default:
 					ProcessShop( entity );
 					break;
@@ -37,10 +39,12 @@ namespace Game {
 
 		/// <summary>
 		/// Leads to the bridge and the cargo bay, and to the shops while the ship is at a station;
-		/// a station that the generator gave to pirates (subType 1) keeps a pirate hideout.
+		/// a station that the generator gave to pirates (subType 1) keeps a pirate hideout, and
+		/// the others a bounties room.
 		/// </summary>
 		private static void ProcessCorridor ( Entity entity ) {
 			Sdars.availableActions[72] = Sdars.availableActions[73] = entity != null && entity.type == (byte) EntityType.STATION;
+			Sdars.availableActions[78] = Sdars.availableActions[72] && entity.subType != 1;
 			switch ( Sdars.GetAction( Sdars.CORRIDOR_MENU ) ) {
 				case 70:
 					GameState.room = (byte) Interior.BRIDGE;
@@ -58,6 +62,9 @@ namespace Game {
 					GameState.menuChoice = 0;
 					GameState.currentMenu = Constant.ADDONS_STOCK;
 					GameState.room = (byte) Interior.ADDONS_SHOP;
+					break;
+				case 78:
+					GameState.room = (byte) Interior.BOUNTIES;
 					break;
 			}
 		}
@@ -180,6 +187,16 @@ namespace Game {
 					for ( int i = 0; i < racks; i++ ) {
 						int rack = FindRack( i );
 						Graphics2D.DrawText( ( i == GameState.cargoChoice ) ? Colour.green : Colour.white, ( ( i == GameState.cargoChoice ) ? "► " : "  " ) + ProgramState.language.GetTileName( GameState.inventory[rack, 0] ) + " (x" + GameState.inventory[rack, 1] + ")", x, 3 + i );
+					}
+					break;
+				case (byte) Interior.BOUNTIES:
+					Graphics2D.DrawText( Colour.gold, ProgramState.language.GetText( "bounties" ), x, 1 );
+					if ( GameState.bounties.Count == 0 ) {
+						Graphics2D.DrawText( Colour.white, ProgramState.language.GetText( "noShips" ), x, 3 );
+					}
+					for ( int i = 0; i < GameState.bounties.Count; i++ ) {
+						Ship ship = GameState.ships[GameState.bounties[i]];
+						Graphics2D.DrawText( ShipUtil.GetFactionColour( ship.faction ), ShipUtil.GetBountyStatus( ship ), x, 3 + i );
 					}
 					break;
 				default:

@@ -78,7 +78,8 @@ namespace Game {
 			new SdarsButton( 70, "sdarsBridge", ConsoleKey.R ),
 			new SdarsButton( 71, "sdarsCargoBay", ConsoleKey.C ),
 			new SdarsButton( 72, "sdarsPartsShop", ConsoleKey.P ),
-			new SdarsButton( 73, "sdarsAddonsShop", ConsoleKey.A )
+			new SdarsButton( 73, "sdarsAddonsShop", ConsoleKey.A ),
+			new SdarsButton( 78, "bounties", ConsoleKey.U )
 		};
 		public static readonly SdarsButton[] CARGO_BAY_MENU = {
 			new SdarsButton( 74, "sdarsJettison", ConsoleKey.J )

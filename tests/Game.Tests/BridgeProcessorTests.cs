@@ -143,16 +143,9 @@ namespace Game.Tests {
 			Assert.Equal( 0, GameState.selectedOrder );
 		}
 
-		private static Ship SelectLocalShip ( Faction faction ) {
-			GameState.bridgeInterface = 2;
-			Ship found = GameState.transientSystemShips.First( ship => ship.faction == (byte) faction );
-			GameState.selectedShip = GameState.transientSystemShips.IndexOf( found );
-			return found;
-		}
-
 		[Fact]
 		public void HailingABountyPirateGetsAnApology () {
-			Ship pirate = SelectLocalShip( Faction.PIRACY );
+			Ship pirate = TestGame.SelectLocalShip( Faction.PIRACY );
 			Assert.Contains( pirate.transientIndex, GameState.bounties );
 			TestGame.Press( bridge, ConsoleKey.H );
 			Assert.True( InventoryUtil.Contains( (byte) Tile.apology ) );
@@ -163,7 +156,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void HailingAFreighterGetsAnAnswer () {
-			Ship freighter = SelectLocalShip( Faction.FREIGHT );
+			Ship freighter = TestGame.SelectLocalShip( Faction.FREIGHT );
 			TestGame.Press( bridge, ConsoleKey.H );
 			Assert.Equal( ProgramState.language.GetText( "hailedTransmission" ), GameState.leftBridgeChat );
 			Assert.NotNull( TransmissionUtil.GetCurrent() );
@@ -171,7 +164,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void BuyingAShipNeedsTheChits () {
-			Ship freighter = SelectLocalShip( Faction.FREIGHT );
+			Ship freighter = TestGame.SelectLocalShip( Faction.FREIGHT );
 			TestGame.Press( bridge, ConsoleKey.P );
 			Assert.Equal( ProgramState.language.GetText( "noFunds" ), ProgramState.message );
 			Assert.Equal( (byte) Faction.FREIGHT, freighter.faction );
@@ -179,6 +172,15 @@ namespace Game.Tests {
 			TestGame.Press( bridge, ConsoleKey.P );
 			Assert.Equal( (byte) Faction.PLAYER, freighter.faction );
 			Assert.Equal( 30000 - ( ( freighter.species == 1 ) ? 20000 : 25000 ), GameState.chits );
+		}
+
+		[Fact]
+		public void AnUnlimitedStartBuysAShipWithoutTheChits () {
+			TestGame.NewGame( "unlimited" );
+			Ship freighter = TestGame.SelectLocalShip( Faction.FREIGHT );
+			TestGame.Press( bridge, ConsoleKey.P );
+			Assert.Equal( (byte) Faction.PLAYER, freighter.faction );
+			Assert.Equal( 5000, GameState.chits );
 		}
 	}
 }

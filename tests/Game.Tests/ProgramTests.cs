@@ -16,13 +16,21 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void ADoggosStartHasTheDoggoHeadlineAndCommander () {
+			TestGame.NewGame( "doggos" );
+			Assert.Equal( ProgramState.language.GetText( "eventSpaceDoggo" ), GameState.headline );
+			Assert.Equal( 7, GameState.crew[0, 0] );
+			Assert.True( ActionUtil.CanPerform( (byte) ActionKey.ship_scan ) );
+		}
+
+		[Fact]
 		public void AFrameOnTheBridgeDrawsTheInterfaceInUse () {
 			Input input = new Input();
 			BridgeProcessor bridge = new BridgeProcessor( input, new Beeper() );
 			GameState.bridgeInterface = 2;
 			GameState.userInterface = 1;
 			Assert.True( Program.Frame( input, bridge, new OutsideProcessor(), new RoomProcessor(), new Beeper() ) );
-			string screen = string.Join( "\n", Enumerable.Range( 0, Graphics2D.screen.GetLength( 1 ) ).Select( y => new string( Enumerable.Range( 0, Graphics2D.screen.GetLength( 0 ) ).Select( x => Graphics2D.screen[x, y].Character ).ToArray() ) ) );
+			string screen = TestGame.Screen();
 			Assert.Contains( ProgramState.language.GetText( "localShips" ), screen );
 			Assert.Contains( ShipUtil.GetFullStatus( GameState.transientSystemShips[0] ), screen );
 			Assert.Contains( ProgramState.language.GetText( "sdarsStats" ), screen );

@@ -45,6 +45,29 @@ namespace Game.Tests {
 			Assert.Equal( 0, GameState.userInterface );
 		}
 
+		private string Show () {
+			Graphics2D.Clear();
+			rooms.Draw();
+			return TestGame.Screen();
+		}
+
+		[Fact]
+		public void TheBountiesRoomListsThePirateUntilItIsHailedAndIsNotAtAPirateStation () {
+			Ship pirate = TestGame.SelectLocalShip( Faction.PIRACY );
+			Entity station = TestGame.GoTo( 7 );
+			station.subType = 0;
+			Press( ConsoleKey.U );
+			Assert.Equal( (byte) Interior.BOUNTIES, GameState.room );
+			string status = ShipUtil.GetBountyStatus( pirate );
+			Assert.Contains( status, Show() );
+			TestGame.Press( new BridgeProcessor( new Input(), new Beeper() ), ConsoleKey.H );
+			Assert.DoesNotContain( status, Show() );
+			Press( ConsoleKey.L );
+			station.subType = 1;
+			Press( ConsoleKey.U );
+			Assert.Equal( (byte) Interior.CORRIDOR, GameState.room );
+		}
+
 		[Fact]
 		public void JettisonUnpacksASeedIntoAPlanetAndDropsOtherCargo () {
 			InventoryUtil.Give( (byte) Tile.planet_seed );

@@ -1,22 +1,22 @@
 using System;
+using System.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior( DisableTestParallelization = true )]
 
 namespace Game.Tests {
 	/// <summary>
-	/// A new game as the program starts one, and key presses as the bridge reads them.
+	/// A new game as the program starts one, key presses as the bridge reads them, and the screen
+	/// as text.
 	/// </summary>
 	static class TestGame {
-		public static void NewGame () {
-			ProgramState.language = new DefaultLanguage();
+		public static void NewGame ( params string[] options ) {
 			ProgramState.mode = ProgramMode.GAME;
 			ProgramState.typing = false;
 			ProgramState.message = null;
 			Sdars.key = 0;
 			Sdars.ctrl = false;
-			CosmosGenerator.Generate();
-			PlayerUtil.Reset();
+			Program.NewGame( options );
 		}
 
 		/// <summary>
@@ -36,6 +36,17 @@ namespace Game.Tests {
 			bridge.Process();
 			Sdars.key = 0;
 			Sdars.ctrl = false;
+		}
+
+		public static Ship SelectLocalShip ( Faction faction ) {
+			GameState.bridgeInterface = 2;
+			Ship found = GameState.transientSystemShips.First( ship => ship.faction == (byte) faction );
+			GameState.selectedShip = GameState.transientSystemShips.IndexOf( found );
+			return found;
+		}
+
+		public static string Screen () {
+			return string.Join( "\n", Enumerable.Range( 0, Graphics2D.screen.GetLength( 1 ) ).Select( y => new string( Enumerable.Range( 0, Graphics2D.screen.GetLength( 0 ) ).Select( x => Graphics2D.screen[x, y].Character ).ToArray() ) ) );
 		}
 	}
 }
