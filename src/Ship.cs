@@ -37,8 +37,8 @@ namespace Game {
 
 		/// <summary>
 		/// One step toward the current order: one hop to its system, then up to 10 system units
-		/// toward its entity. At the entity the order's action is carried out and the
-		/// next order follows.
+		/// toward its entity. At the entity the order's action is carried out and the next order
+		/// follows.
 		/// </summary>
 		public void Process () {
 			if ( !active || !HasOrders() ) {
