@@ -2,8 +2,8 @@ using System.Collections.Generic;
 namespace Game {
 	class PlayerUtil {
 		/// <summary>
-		/// Clears progress for a new start. The system in inSystem at call time is marked visited
-		/// and counted after visitedSystems is zeroed, and ShipUtil.Reset then moves the player to
+		/// Clears progress for a new start. The system in inSystem at call time, if any, is marked
+		/// visited and counted after visitedSystems is zeroed, and ShipUtil.Reset then moves the player to
 		/// system 0. Because bankChits is zeroed first, that call starts the player with 5000
 		/// chits.
 		/// </summary>
@@ -41,7 +41,7 @@ namespace Game {
 			GameState.databaseCursor = 0;
 			GameState.databaseCursoring = false;
 			if ( GameState.systems != null ) {
-				System system = GameState.systems[GameState.inSystem];
+				System system = GetCurrentSystem();
 				if ( system != null && !system.visited ) {
 					system.visited = true;
 					GameState.visitedSystems++;

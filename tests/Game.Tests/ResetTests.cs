@@ -26,6 +26,10 @@ namespace Game.Tests {
 			Assert.False( InventoryUtil.Contains( 5 ) );
 			Assert.Equal( (byte) Interior.BRIDGE, GameState.room );
 			Assert.True( ActionUtil.CanPerform( (byte) ActionKey.ship_destruct ) );
+			// Outside every system there is none to mark visited, and the reset still goes through.
+			GameState.inSystem = -1;
+			PlayerUtil.Reset();
+			Assert.Equal( 0, GameState.inSystem );
 		}
 
 		[Fact]
