@@ -803,7 +803,8 @@ namespace Game
 
         public static void DrawEgg(short litColour, short colour, int x, int y, int targetRadius, int angleFromLight)
         {
-            if (targetRadius >= 48) { targetRadius = 47; }
+            // Clamping to 43 keeps the stretched top, 64 - 1.5 × radius, inside detailBuffer.
+            if (targetRadius >= 44) { targetRadius = 43; }
             ClearDetailBuffer();
             for (int i = 0; i < 360; i++)
             {

@@ -65,6 +65,13 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void ALargeEggShapedPlanetIsDrawnWhole () {
+			Entity egg = new Entity( "Egg", (byte) EntityType.PLANETOID, 1, 100, 0, 4 );
+			SpaceDrawUtil.DrawPlanet( egg, 40, 12, false, false, true, true, 5f );
+			Assert.Equal( Colour.beige, Graphics2D.screen[40, 1].FrontColour );
+		}
+
+		[Fact]
 		public void HopsAreRefusedWithoutPetroopOrWithSelfDestructOn () {
 			GameState.petroop = 0;
 			Press( ConsoleKey.RightArrow, true );
