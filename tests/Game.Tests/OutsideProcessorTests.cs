@@ -67,6 +67,7 @@ namespace Game.Tests {
 		[Fact]
 		public void ALargeEggShapedPlanetIsDrawnWhole () {
 			Entity egg = new Entity( "Egg", (byte) EntityType.PLANETOID, 1, 100, 0, 4 );
+			Graphics2D.Clear();
 			SpaceDrawUtil.DrawPlanet( egg, 40, 12, false, false, true, true, 5f );
 			Assert.Equal( Colour.beige, Graphics2D.screen[40, 1].FrontColour );
 		}
