@@ -32,11 +32,11 @@ namespace Game
         /// </summary>
         public static void ClearDetailBuffer()
         {
-            for (int y = 0; y < 96; y++)
+            for (int x = 0; x < 96; x++)
             {
-                for (int x = 0; x < 128; x++)
+                for (int y = 0; y < 128; y++)
                 {
-                    detailBuffer[y, x] = 0;
+                    detailBuffer[x, y] = 0;
                 }
             }
         }
@@ -49,38 +49,38 @@ namespace Game
         /// </summary>
         private static void DrawDetailBuffer(short frontColour, short backColour, int x, int y)
         {
-            for (int dy = 0; dy < 96; dy++)
+            for (int dx = 0; dx < 96; dx++)
             {
-                for (int dx = 0; dx < 128; dx += 2)
+                for (int dy = 0; dy < 128; dy += 2)
                 {
                     // A value of 0 leaves that half untouched, 1 draws it in backColour and 2 in
                     // frontColour. ▀ fills the top half, ▄ the bottom, █ both, and the two-colour
                     // calls paint the other half as well.
-                    var topPixel = detailBuffer[dy, dx];
+                    var topPixel = detailBuffer[dx, dy];
                     switch (topPixel)
                     {
                         case 0:
-                            switch (detailBuffer[dy, dx + 1])
+                            switch (detailBuffer[dx, dy + 1])
                             {
                                 case 0: break;
-                                case 1: Graphics2D.DrawCharacter(backColour, '▄', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
-                                case 2: Graphics2D.DrawCharacter(frontColour, '▄', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
+                                case 1: Graphics2D.DrawCharacter(backColour, '▄', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
+                                case 2: Graphics2D.DrawCharacter(frontColour, '▄', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
                             }
                             break;
                         case 1:
-                            switch (detailBuffer[dy, dx + 1])
+                            switch (detailBuffer[dx, dy + 1])
                             {
-                                case 0: Graphics2D.DrawCharacter(backColour, '▀', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
-                                case 1: Graphics2D.DrawCharacter(backColour, backColour, '█', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
-                                case 2: Graphics2D.DrawCharacter(frontColour, backColour, '▄', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
+                                case 0: Graphics2D.DrawCharacter(backColour, '▀', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
+                                case 1: Graphics2D.DrawCharacter(backColour, backColour, '█', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
+                                case 2: Graphics2D.DrawCharacter(frontColour, backColour, '▄', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
                             }
                             break;
                         case 2:
-                            switch (detailBuffer[dy, dx + 1])
+                            switch (detailBuffer[dx, dy + 1])
                             {
-                                case 0: Graphics2D.DrawCharacter(frontColour, '▀', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
-                                case 1: Graphics2D.DrawCharacter(frontColour, backColour, '▀', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
-                                case 2: Graphics2D.DrawCharacter(frontColour, frontColour, '█', x + dy - 48, (int)(y + (dx - 64) * 0.5f)); break;
+                                case 0: Graphics2D.DrawCharacter(frontColour, '▀', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
+                                case 1: Graphics2D.DrawCharacter(frontColour, backColour, '▀', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
+                                case 2: Graphics2D.DrawCharacter(frontColour, frontColour, '█', x + dx - 48, (int)(y + (dy - 64) * 0.5f)); break;
                             }
                             break;
                     }
@@ -731,7 +731,7 @@ namespace Game
                 // targetRadius + r positive.
                 for (float i = 1; i <= targetRadius; i += r)
                 {
-                    short bgFront;
+                    short front;
                     for (float j = masterAngle; j < 360 + masterAngle; j += (targetRadius + r))
                     {
                         // j % 25 shifts the band edges by angle, so the colour rings come out
@@ -740,24 +740,24 @@ namespace Game
                         float i2;
                         if (i < band1 + aOfs)
                         {
-                            bgFront = 15;
+                            front = 15;
                             i2 = i;
                         }
                         else if (i < band2 + aOfs)
                         {
-                            bgFront = 5;
+                            front = 5;
                             i2 = i;
                         }
                         else
                         {
-                            bgFront = 1;
+                            front = 1;
                             // Outer-band points are pushed out by up to 30 cells, which spreads
                             // the arms.
                             i2 = i + (j % 7) * 5;
                         }
                         int rx = (int)(Math.Sin(j * 0.01745329251994329576923690768489) * i2);
                         int ry = (int)(-Math.Cos(j * 0.01745329251994329576923690768489) * (i2 * 0.5));
-                        Graphics2D.DrawCharacter(bgFront, character, x + rx, y + ry);
+                        Graphics2D.DrawCharacter(front, character, x + rx, y + ry);
                         // masterAngle is the method's own copy. Its running total turns successive
                         // rings into a spiral without touching the caller's value.
                         masterAngle += angleOffset;
@@ -1038,12 +1038,12 @@ namespace Game
             {
                 // Side-on views light only from the left or the right: 270 or 90 depending on
                 // which half of the turn the relative angle falls in.
-                var ratioA = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
+                var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, ratioA > 180d ? 270 : 90, entity.distance / 10);
+                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 }
-                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, ratioA > 180d ? 270 : 90, entity.distance / 10);
+                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 return;
             }
             // Half the flat-entity factor applied to the full width gives the same centring as
@@ -1131,17 +1131,17 @@ namespace Game
             }
             if (ProgramState.simple3dEntities)
             {
-                var ratioA = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
+                var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, ratioA > 180d ? 270 : 90, entity.distance / 10);
+                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 }
                 if (soilColour == 14)
                 {
-                    DrawEgg(7, soilColour, x, y, targetRadius, ratioA > 180d ? 270 : 90);
+                    DrawEgg(7, soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90);
                     return;
                 }
-                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, ratioA > 180d ? 270 : 90, entity.distance / 10);
+                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 return;
             }
             var scale2 = scale * 0.05f;
@@ -1173,8 +1173,8 @@ namespace Game
                 }
                 else
                 {
-                    var ratioA = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
-                    DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, ratioA > 180d ? 270 : 90, entity.distance / 10);
+                    var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
+                    DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 }
             }
             else
@@ -1210,7 +1210,7 @@ namespace Game
 
         public static void DrawGuttelus(Entity entity, int x, int y, bool flash, bool target, bool systemLit)
         {
-            int scale = entity.distance / 10;
+            int lightStrength = entity.distance / 10;
             var angle = entity.GetScaledAngle();
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
@@ -1233,8 +1233,8 @@ namespace Game
                 DrawSphere(12, 4, x, y, 3, angle, entity.distance / 10);
                 // Segments bob on wormAngle, 30° apart. Adding 0.5 before truncating rounds the
                 // offset, so on screen each segment moves at most one row up or down.
-                DrawSphere(12, 4, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
-                DrawSphere(12, 4, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
+                DrawSphere(12, 4, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                DrawSphere(12, 4, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
             }
             else
             {
@@ -1247,8 +1247,8 @@ namespace Game
             {
                 if (systemLit)
                 {
-                    DrawSphere(12, 4, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
-                    DrawSphere(12, 4, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
+                    DrawSphere(12, 4, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                    DrawSphere(12, 4, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
                 }
                 else
                 {
@@ -1269,7 +1269,7 @@ namespace Game
 
         public static void DrawDrengelus(Entity entity, int x, int y, bool flash, bool target)
         {
-            int scale = entity.distance / 10;
+            int lightStrength = entity.distance / 10;
             var angle = entity.GetScaledAngle();
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
@@ -1286,20 +1286,20 @@ namespace Game
                 Graphics2D.DrawCharacter(10, '►', x + 5, y - 3);
             }
             // This body is always shaded; it takes no systemLit.
-            DrawSphere(8, 5, x, y, 2, angle, scale);
-            DrawSphere(8, 9, x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 10) * 0.01745329251994329576923690768489) + 0.5), 3, angle, scale);
-            DrawSphere(8, 5, x + 6, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5), 3, angle, scale);
+            DrawSphere(8, 5, x, y, 2, angle, lightStrength);
+            DrawSphere(8, 9, x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 10) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
+            DrawSphere(8, 5, x + 6, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
             // Blinks between colours 3 and 9 with ProgramState.flash.
             Graphics2D.DrawCharacter(ProgramState.flash ? (short)3 : (short)9, '☼', x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5));
-            DrawSphere(8, 9, x + 9, (int)(y + Math.Sin((GameState.wormholeAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
-            DrawSphere(8, 5, x + 12, (int)(y + Math.Sin((GameState.wormholeAngle + 40) * 0.01745329251994329576923690768489) + 0.5), 2, angle, scale);
+            DrawSphere(8, 9, x + 9, (int)(y + Math.Sin((GameState.wormholeAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+            DrawSphere(8, 5, x + 12, (int)(y + Math.Sin((GameState.wormholeAngle + 40) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
         }
 
         public static void DrawComet(Entity entity, int x, int y, bool flash, bool target, bool systemLit, bool drawFromAbove, float scale)
         {
             int targetRadius = (int)(3 * scale);
             int noOfChars_2 = targetRadius / 2;
-            int scale2 = entity.distance / 10;
+            int lightStrength = entity.distance / 10;
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
                 DrawFilledCircle(1, x, y, targetRadius + 2);
@@ -1318,9 +1318,9 @@ namespace Game
                 {
                     if (entity.HasAtmosphere())
                     {
-                        DrawSphere(9, 1, x, y, targetRadius + 1, entity.GetScaledAngle(), scale2);
+                        DrawSphere(9, 1, x, y, targetRadius + 1, entity.GetScaledAngle(), lightStrength);
                     }
-                    DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, entity.GetScaledAngle(), scale2);
+                    DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, entity.GetScaledAngle(), lightStrength);
                     return;
                 }
                 if (entity.HasAtmosphere())
@@ -1332,17 +1332,17 @@ namespace Game
             }
             if (ProgramState.simple3dEntities)
             {
-                var ratioA = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
+                var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, ratioA > 180d ? 270 : 90, scale2);
+                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, lightStrength);
                 }
-                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, ratioA > 180d ? 270 : 90, scale2);
+                DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, lightStrength);
                 return;
             }
-            var scale3 = scale * 0.1f;
+            var scale2 = scale * 0.1f;
             // The comet centres on a fixed 3-cell offset instead of the entity's width.
-            DrawScaledRoundEntity(entity, (int)(x - 3 * scale3), (int)(y - 3 * scale3), systemLit, scale3);
+            DrawScaledRoundEntity(entity, (int)(x - 3 * scale2), (int)(y - 3 * scale2), systemLit, scale2);
         }
 
         public static void DrawSpores(int x, int y, bool flash, bool target, int index, float scale)
@@ -1472,12 +1472,12 @@ namespace Game
             int halfWidth = editableWidth / 2;
             int halfDepth = editableDepth / 2;
             int widthOfSpace = (int)(halfDepth * 0.75f);
-            var ratioA = entity.GetScaledAngle();
+            var angle = entity.GetScaledAngle();
             // The lit band is the half of the surface width facing the light. Example: width 200
             // and angle 90 give start 150 and end 250. Columns 151..199 are lit directly, and
             // 0..49 through the wrap terms below.
-            int playerStart = (int)(((360 - ratioA) / 360f) * width);
-            int playerEnd = (int)(((360 - ratioA + 180) / 360f) * width);
+            int litStart = (int)(((360 - angle) / 360f) * width);
+            int litEnd = (int)(((360 - angle + 180) / 360f) * width);
             short soilColour = entity.type == 3 ? GetPlanetSoilColour(entity.subType) : GetGeneralSoilColour(entity.subType);
             DrawAtmosphere(9, (int)(x + halfWidth * scale), (int)(y + halfDepth * scale), (int)((editableDepth + -2) * scale), (int)((editableDepth + 4) * scale));
             for (int offY = 0; offY < editableDepth; offY++)
@@ -1495,10 +1495,10 @@ namespace Game
                     var rawOffX = offX + (GameState.flipSide ? editableWidth : 0);
                     // The two extra terms catch a band that wraps past either end of the surface
                     // width.
-                    bool systemLightExtent = (rawOffX + xofs > playerStart && rawOffX + xofs < playerEnd || rawOffX + xofs > width + playerStart || rawOffX + xofs < playerEnd - width);
+                    bool systemLightExtent = (rawOffX + xofs > litStart && rawOffX + xofs < litEnd || rawOffX + xofs > width + litStart || rawOffX + xofs < litEnd - width);
                     // A sky value of 197 or above makes the tile beneath draw unlit.
-                    bool notOnCloud = entity.GetSkyRaw(rawOffX, offY) >= 197;
-                    TileDrawUtil.DrawScaledAirOnGround(entity, entity.GetAirRaw(rawOffX, offY), entity.GetGroundRaw(rawOffX, offY), x, y, offX, offY, rawOffX, systemLit & systemLightExtent && !notOnCloud, soilColour, scale);
+                    bool onCloud = entity.GetSkyRaw(rawOffX, offY) >= 197;
+                    TileDrawUtil.DrawScaledAirOnGround(entity, entity.GetAirRaw(rawOffX, offY), entity.GetGroundRaw(rawOffX, offY), x, y, offX, offY, rawOffX, systemLit & systemLightExtent && !onCloud, soilColour, scale);
                 }
             }
             DrawScaledClouds(entity, true, x, y, systemLit, scale);
@@ -1514,19 +1514,19 @@ namespace Game
             int scaledHalfWidth = (int)(halfWidth * scale);
             int scaledHalfDepth = (int)(halfDepth * scale);
             int cloudEllipse = (int)((halfWidth * halfWidth) * 0.8333333f);
-            var ratioA = entity.GetScaledAngle();
+            var angle = entity.GetScaledAngle();
             int quadrant;
             // Quadrant is used only by entity types without a longitude band, to pick which
             // neighbour the light comes from.
-            if (ratioA < 90)
+            if (angle < 90)
             {
                 quadrant = 3;
             }
-            else if (ratioA >= 90 && ratioA < 180)
+            else if (angle >= 90 && angle < 180)
             {
                 quadrant = 2;
             }
-            else if (ratioA >= 180 && ratioA < 270)
+            else if (angle >= 180 && angle < 270)
             {
                 quadrant = 1;
             }
@@ -1567,12 +1567,12 @@ namespace Game
                                     case 2:// moon
                                     case 3:// planet
                                     case 12:// comet
-                                        var playerStart = (int)(((360 - ratioA) / 360f) * width);
-                                        var playerEnd = (int)(((360 - ratioA + 180) / 360f) * width);
+                                        var litStart = (int)(((360 - angle) / 360f) * width);
+                                        var litEnd = (int)(((360 - angle + 180) / 360f) * width);
                                         // Same wrapped half-width band as in
                                         // DrawScaledRoundEntity, so clouds and ground share one
                                         // terminator.
-                                        tileLit = (cloudPosX > playerStart && cloudPosX < playerEnd) || cloudPosX > width + playerStart || cloudPosX < playerEnd - width;
+                                        tileLit = (cloudPosX > litStart && cloudPosX < litEnd) || cloudPosX > width + litStart || cloudPosX < litEnd - width;
                                         break;
                                     default:
                                         switch (quadrant)
@@ -1615,17 +1615,17 @@ namespace Game
             int halfWidth = editableWidth / 2;
             int halfDepth = editableDepth / 2;
             byte quadrant;
-            var ratioA = entity.GetScaledAngle();
-            // The quadrant of 360 - ratioA picks the neighbour facing the light.
-            if ((360 - ratioA) < 90)
+            var angle = entity.GetScaledAngle();
+            // The quadrant of 360 - angle picks the neighbour facing the light.
+            if ((360 - angle) < 90)
             {
                 quadrant = 2;
             }
-            else if ((360 - ratioA) >= 90 && (360 - ratioA) < 180)
+            else if ((360 - angle) >= 90 && (360 - angle) < 180)
             {
                 quadrant = 1;
             }
-            else if ((360 - ratioA) >= 180 && (360 - ratioA) < 270)
+            else if ((360 - angle) >= 180 && (360 - angle) < 270)
             {
                 quadrant = 0;
             }
