@@ -428,166 +428,166 @@ namespace Game
         {
             switch (type)
             {
-                case 1:// planet
+                case (byte)Centre.black_hole:
                     DrawFilledCircle(0, centrePosX, centrePosY, (int)(20 * scale) - 1);
                     break;
-                case 2:// ring world
+                case (byte)Centre.white_hole:
                     DrawFilledCircle(15, centrePosX, centrePosY, (int)(20 * scale) - 1);
                     DrawSwirl(centrePosX, centrePosY, (int)(20 * scale), 2, 0.2f, 360f - GameState.wormholeAngle, '∙');
                     DrawSwirl(centrePosX, centrePosY, (int)(20 * scale), 2, 0.1f, 360f - GameState.wormholeAngle, '○');
                     break;
-                case 3:// worm hole
+                case (byte)Centre.worm_hole:
                     DrawWormHole(centrePosX, centrePosY, (int)(20 * scale), 2, GameState.wormholeAngle);
                     break;
-                case 4:// yellow star
+                case (byte)Centre.neutron_star:
                     DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
                     break;
-                case 5:// orange star
+                case (byte)Centre.pulsar:
                     DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
                     break;
-                case 6:// red star
+                case (byte)Centre.magnetar:
                     DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
                     break;
-                case 7:// nebula
+                case (byte)Centre.nebula:
                     // Every tenth system gets an offset of 0, which DrawNebula raises to 0.1.
                     DrawNebula(centrePosX, centrePosY, (int)(150 * scale * 4), 2, 0.1f * (GameState.inSystem % 10));
                     break;
-                case 8:// grasslands
+                case (byte)Centre.black_dwarf:
                     DrawSun(0, 8, centrePosX, centrePosY, (int)(7 * scale));
                     break;
-                case 9:// water
+                case (byte)Centre.brown_dwarf:
                     DrawSun(8, 4, centrePosX, centrePosY, (int)(7 * scale));
                     break;
-                case 10:// desert
+                case (byte)Centre.red_dwarf:
                     DrawSun(6, 4, centrePosX, centrePosY, (int)(7 * scale));
                     break;
-                case 11:// icy
+                case (byte)Centre.white_dwarf:
                     DrawSun(15, 7, centrePosX, centrePosY, (int)(7 * scale));
                     break;
-                case 12:// omicron
+                case (byte)Centre.yellow_main_sequence:
                     DrawSun(14, 6, centrePosX, centrePosY, (int)(11 * scale));
                     break;
-                case 13:// savannah
+                case (byte)Centre.red_main_sequence:
                     DrawSun(12, 4, centrePosX, centrePosY, (int)(13 * scale));
                     break;
-                case 14:// jungle
+                case (byte)Centre.blue_main_sequence:
                     DrawSun(11, 1, centrePosX, centrePosY, (int)(15 * scale));
                     break;
-                case 15:// omega
+                case (byte)Centre.red_giant:
                     DrawSun(12, 4, centrePosX, centrePosY, (int)(21 * scale));
                     break;
-                case 16:// theta
+                case (byte)Centre.blue_giant:
                     DrawSun(11, 1, centrePosX, centrePosY, (int)(19 * scale));
                     break;
-                case 17:// double star 1
+                case (byte)Centre.black_hole_binary:
                     // Binary types recurse into DrawCentre once per body, so the types passed here
                     // must be single-body ones. The radii are orbit offsets, not body sizes.
-                    DrawBinaryCentres(1, 20, 1, 20, centrePosX, centrePosY, fromAbove, scale);
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.black_hole, 20, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 18:// double star 2
-                    DrawBinaryCentres(1, 20, 8, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_black_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.black_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 19:// double star 3
-                    DrawBinaryCentres(1, 20, 9, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_brown_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.brown_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 20:// double star 4
-                    DrawBinaryCentres(1, 20, 10, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_red_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.red_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 21:// double star 5
-                    DrawBinaryCentres(1, 20, 11, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_white_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.white_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 22:// double star 6
-                    DrawBinaryCentres(1, 20, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_yellow_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 23:// double star 7
-                    DrawBinaryCentres(1, 20, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 24:// double star 8
-                    DrawBinaryCentres(1, 20, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_hole_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_hole, 20, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 25:// grasslands/grasslands
-                    DrawBinaryCentres(8, 7, 8, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_binary:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.black_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 26:// grasslands/water
-                    DrawBinaryCentres(8, 7, 9, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_brown_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.brown_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 27:// grasslands/desert
-                    DrawBinaryCentres(8, 7, 10, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_red_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.red_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 28:// grasslands/icy
-                    DrawBinaryCentres(8, 7, 11, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_white_dwarf:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.white_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 29:// grasslands/omicron
-                    DrawBinaryCentres(8, 7, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_yellow_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 30:// grasslands/savannah
-                    DrawBinaryCentres(8, 7, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 31:// grasslands/jungle
-                    DrawBinaryCentres(8, 7, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.black_dwarf_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.black_dwarf, 7, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 32:// water/water
-                    DrawBinaryCentres(9, 7, 9, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_binary:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.brown_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 33:// water/desert
-                    DrawBinaryCentres(9, 7, 10, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_and_red_dwarf:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.red_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 34:// water/icy
-                    DrawBinaryCentres(9, 7, 11, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_and_white_dwarf:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.white_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 35:// water/omicron
-                    DrawBinaryCentres(9, 7, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_and_yellow_main_sequence:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 36:// water/savannah
-                    DrawBinaryCentres(9, 7, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 37:// water/jungle
-                    DrawBinaryCentres(9, 7, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.brown_dwarf_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.brown_dwarf, 7, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 38:// desert/desert
-                    DrawBinaryCentres(10, 7, 10, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_dwarf_binary:
+                    DrawBinaryCentres((byte)Centre.red_dwarf, 7, (byte)Centre.red_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 39:// desert/icy
-                    DrawBinaryCentres(10, 7, 11, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_dwarf_and_white_dwarf:
+                    DrawBinaryCentres((byte)Centre.red_dwarf, 7, (byte)Centre.white_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 40:// desert/omicron
-                    DrawBinaryCentres(10, 7, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_dwarf_and_yellow_main_sequence:
+                    DrawBinaryCentres((byte)Centre.red_dwarf, 7, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 41:// desert/savannah
-                    DrawBinaryCentres(10, 7, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_dwarf_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.red_dwarf, 7, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 42:// desert/jungle
-                    DrawBinaryCentres(10, 7, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_dwarf_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.red_dwarf, 7, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 43:// icy/icy
-                    DrawBinaryCentres(11, 7, 11, 7, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.white_dwarf_binary:
+                    DrawBinaryCentres((byte)Centre.white_dwarf, 7, (byte)Centre.white_dwarf, 7, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 44:// icy/omicron
-                    DrawBinaryCentres(11, 7, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.white_dwarf_and_yellow_main_sequence:
+                    DrawBinaryCentres((byte)Centre.white_dwarf, 7, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 45:// icy/savannah
-                    DrawBinaryCentres(11, 7, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.white_dwarf_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.white_dwarf, 7, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 46:// icy/jungle
-                    DrawBinaryCentres(11, 7, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.white_dwarf_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.white_dwarf, 7, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 47:// omicron/omicron
-                    DrawBinaryCentres(12, 11, 12, 11, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.yellow_main_sequence_binary:
+                    DrawBinaryCentres((byte)Centre.yellow_main_sequence, 11, (byte)Centre.yellow_main_sequence, 11, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 48:// omicron/savannah
-                    DrawBinaryCentres(12, 11, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.yellow_main_sequence_and_red_main_sequence:
+                    DrawBinaryCentres((byte)Centre.yellow_main_sequence, 11, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 49:// omicron/jungle
-                    DrawBinaryCentres(12, 11, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.yellow_main_sequence_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.yellow_main_sequence, 11, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 50:// savannah/savannah
-                    DrawBinaryCentres(13, 13, 13, 13, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_main_sequence_binary:
+                    DrawBinaryCentres((byte)Centre.red_main_sequence, 13, (byte)Centre.red_main_sequence, 13, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 51:// savannah/jungle
-                    DrawBinaryCentres(13, 13, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.red_main_sequence_and_blue_main_sequence:
+                    DrawBinaryCentres((byte)Centre.red_main_sequence, 13, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
-                case 52:// jungle/jungle
-                    DrawBinaryCentres(14, 15, 14, 15, centrePosX, centrePosY, fromAbove, scale);
+                case (byte)Centre.blue_main_sequence_binary:
+                    DrawBinaryCentres((byte)Centre.blue_main_sequence, 15, (byte)Centre.blue_main_sequence, 15, centrePosX, centrePosY, fromAbove, scale);
                     break;
             }
         }

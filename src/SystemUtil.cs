@@ -152,14 +152,14 @@ namespace Game {
 		/// </summary>
 		public static bool HasSun ( System system ) {
 			switch ( system.type ) {
-				case 1:
-				case 2:
-				case 3:
-				case 4:
-				case 5:
-				case 6:
-				case 7:
-				case 17:
+				case (byte) Centre.black_hole:
+				case (byte) Centre.white_hole:
+				case (byte) Centre.worm_hole:
+				case (byte) Centre.neutron_star:
+				case (byte) Centre.pulsar:
+				case (byte) Centre.magnetar:
+				case (byte) Centre.nebula:
+				case (byte) Centre.black_hole_binary:
 					return false;
 			}
 			return true;
@@ -167,23 +167,23 @@ namespace Game {
 
 		public static bool HasInterference ( System system ) {
 			switch ( system.type ) {
-				case 1:
-				case 6:
-				case 17:
-				case 18:
-				case 19:
-				case 20:
-				case 21:
-				case 22:
-				case 23:
-				case 24:
+				case (byte) Centre.black_hole:
+				case (byte) Centre.magnetar:
+				case (byte) Centre.black_hole_binary:
+				case (byte) Centre.black_hole_and_black_dwarf:
+				case (byte) Centre.black_hole_and_brown_dwarf:
+				case (byte) Centre.black_hole_and_red_dwarf:
+				case (byte) Centre.black_hole_and_white_dwarf:
+				case (byte) Centre.black_hole_and_yellow_main_sequence:
+				case (byte) Centre.black_hole_and_red_main_sequence:
+				case (byte) Centre.black_hole_and_blue_main_sequence:
 					return true;
 			}
 			return false;
 		}
 
 		public static bool HasLightSource ( System system ) {
-			return ( system.type != 1 && system.type != 7 && system.type != 3 );
+			return ( system.type != (byte) Centre.black_hole && system.type != (byte) Centre.nebula && system.type != (byte) Centre.worm_hole );
 		}
 
 		/// <summary>
