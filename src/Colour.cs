@@ -11,10 +11,10 @@ namespace Game {
 			if ( colour >= 1 && colour <= 6 ) {
 				return (short) ( colour + 8 );
 			}
-			if ( colour == 7 ) {
-				return 15;
+			if ( colour == light_grey ) {
+				return white;
 			}
-			return ( colour == 8 ) ? (short) 7 : colour;
+			return ( colour == dark_grey ) ? light_grey : colour;
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace Game {
 		public static readonly Dictionary<byte, char> ENTITY_CHARACTERS = new Dictionary<byte, char> {
 			{ 1, '∴' }, { 2, 'o' }, { 3, 'O' }, { 4, '@' }, { 5, '•' }, { 6, '≈' }, { 7, '#' }, { 8, '§' }, { 9, '¥' }, { 10, '♥' }, { 11, 'Ø' }, { 12, '*' }, { 13, '∙' }
 		};
-		public static readonly short[] RANDOM_ROCK_COLOURS = { 8, 7, 6, 14, 8 };
+		public static readonly short[] RANDOM_ROCK_COLOURS = { Colour.dark_grey, Colour.light_grey, Colour.gold, Colour.beige, Colour.dark_grey };
 		public static readonly char[] RANDOM_ROCK_CHARACTERS = { '.', ',', '°', '∙', '·', 'o' };
 		public static readonly char[] RANDOM_SPORE_CHARACTERS = { '∙', '°', '·', '*', 'o' };
 		public static readonly Dictionary<byte, char> SKY_CHARACTERS = new Dictionary<byte, char> {

@@ -262,20 +262,20 @@ namespace Game {
 		public static short GetFactionColour ( int faction ) {
 			switch ( faction ) {
 				case (int) Faction.HEALTH:
-					return (short) Colour.DARK_GREEN;
+					return Colour.DARK_GREEN;
 				case (int) Faction.SCIENCE:
-					return (short) Colour.PURPLE;
+					return Colour.PURPLE;
 				case (int) Faction.PIRACY:
-					return (short) Colour.ORANGE;
+					return Colour.ORANGE;
 				case (int) Faction.FREIGHT:
-					return (short) Colour.CYAN;
+					return Colour.CYAN;
 				// The player's colour alternates with ProgramState.flash.
 				case (int) Faction.PLAYER:
-					return ( ProgramState.flash ) ? (short) Colour.GREEN : (short) Colour.DARK_RED;
+					return ( ProgramState.flash ) ? Colour.GREEN : Colour.DARK_RED;
 				case (int) Faction.ALIEN:
-					return (short) Colour.MAGENTA;
+					return Colour.MAGENTA;
 			}
-			return (short) Colour.WHITE;
+			return Colour.WHITE;
 		}
 
 		public static string GetActionName ( int action ) {

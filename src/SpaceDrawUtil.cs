@@ -189,7 +189,7 @@ namespace Game
                         while (x >= ProgramState.screenWidth) { x -= ProgramState.screenWidth; }
                         while (y < 0) { y += ProgramState.screenHeight; }
                         while (y >= ProgramState.screenHeight) { y -= ProgramState.screenHeight; }
-                        Graphics2D.DrawCharacter(stars[i, j] == 1 ? (short)15 : (stars[i, j] == 2 ? (short)7 : (short)8), ProgramState.wipeColour, '·', x, y);
+                        Graphics2D.DrawCharacter(stars[i, j] == 1 ? Colour.white : (stars[i, j] == 2 ? Colour.light_grey : Colour.dark_grey), ProgramState.wipeColour, '·', x, y);
                     }
                 }
             }
@@ -263,7 +263,7 @@ namespace Game
                         while (x >= ProgramState.screenWidth * 2) { x -= ProgramState.screenWidth * 2; }
                         while (y < 0) { y += ProgramState.screenHeight; }
                         while (y >= ProgramState.screenHeight) { y -= ProgramState.screenHeight; }
-                        Graphics2D.DrawCharacter(GameState.stars[i, j] == 1 ? (short)15 : (GameState.stars[i, j] == 2 ? (short)7 : (short)8), ProgramState.wipeColour, '.', x, y);
+                        Graphics2D.DrawCharacter(GameState.stars[i, j] == 1 ? Colour.white : (GameState.stars[i, j] == 2 ? Colour.light_grey : Colour.dark_grey), ProgramState.wipeColour, '.', x, y);
                     }
                 }
             }
@@ -429,10 +429,10 @@ namespace Game
             switch (type)
             {
                 case (byte)Centre.black_hole:
-                    DrawFilledCircle(0, centrePosX, centrePosY, (int)(20 * scale) - 1);
+                    DrawFilledCircle(Colour.black, centrePosX, centrePosY, (int)(20 * scale) - 1);
                     break;
                 case (byte)Centre.white_hole:
-                    DrawFilledCircle(15, centrePosX, centrePosY, (int)(20 * scale) - 1);
+                    DrawFilledCircle(Colour.white, centrePosX, centrePosY, (int)(20 * scale) - 1);
                     DrawSwirl(centrePosX, centrePosY, (int)(20 * scale), 2, 0.2f, 360f - GameState.wormholeAngle, '∙');
                     DrawSwirl(centrePosX, centrePosY, (int)(20 * scale), 2, 0.1f, 360f - GameState.wormholeAngle, '○');
                     break;
@@ -440,44 +440,44 @@ namespace Game
                     DrawWormHole(centrePosX, centrePosY, (int)(20 * scale), 2, GameState.wormholeAngle);
                     break;
                 case (byte)Centre.neutron_star:
-                    DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
+                    DrawSun(Colour.white, Colour.teal, centrePosX, centrePosY, (int)(3 * scale));
                     break;
                 case (byte)Centre.pulsar:
-                    DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
+                    DrawSun(Colour.white, Colour.teal, centrePosX, centrePosY, (int)(3 * scale));
                     break;
                 case (byte)Centre.magnetar:
-                    DrawSun(15, 11, centrePosX, centrePosY, (int)(3 * scale));
+                    DrawSun(Colour.white, Colour.teal, centrePosX, centrePosY, (int)(3 * scale));
                     break;
                 case (byte)Centre.nebula:
                     // Every tenth system gets an offset of 0, which DrawNebula raises to 0.1.
                     DrawNebula(centrePosX, centrePosY, (int)(150 * scale * 4), 2, 0.1f * (GameState.inSystem % 10));
                     break;
                 case (byte)Centre.black_dwarf:
-                    DrawSun(0, 8, centrePosX, centrePosY, (int)(7 * scale));
+                    DrawSun(Colour.black, Colour.dark_grey, centrePosX, centrePosY, (int)(7 * scale));
                     break;
                 case (byte)Centre.brown_dwarf:
-                    DrawSun(8, 4, centrePosX, centrePosY, (int)(7 * scale));
+                    DrawSun(Colour.dark_grey, Colour.red, centrePosX, centrePosY, (int)(7 * scale));
                     break;
                 case (byte)Centre.red_dwarf:
-                    DrawSun(6, 4, centrePosX, centrePosY, (int)(7 * scale));
+                    DrawSun(Colour.gold, Colour.red, centrePosX, centrePosY, (int)(7 * scale));
                     break;
                 case (byte)Centre.white_dwarf:
-                    DrawSun(15, 7, centrePosX, centrePosY, (int)(7 * scale));
+                    DrawSun(Colour.white, Colour.light_grey, centrePosX, centrePosY, (int)(7 * scale));
                     break;
                 case (byte)Centre.yellow_main_sequence:
-                    DrawSun(14, 6, centrePosX, centrePosY, (int)(11 * scale));
+                    DrawSun(Colour.beige, Colour.gold, centrePosX, centrePosY, (int)(11 * scale));
                     break;
                 case (byte)Centre.red_main_sequence:
-                    DrawSun(12, 4, centrePosX, centrePosY, (int)(13 * scale));
+                    DrawSun(Colour.pink, Colour.red, centrePosX, centrePosY, (int)(13 * scale));
                     break;
                 case (byte)Centre.blue_main_sequence:
-                    DrawSun(11, 1, centrePosX, centrePosY, (int)(15 * scale));
+                    DrawSun(Colour.teal, Colour.blue, centrePosX, centrePosY, (int)(15 * scale));
                     break;
                 case (byte)Centre.red_giant:
-                    DrawSun(12, 4, centrePosX, centrePosY, (int)(21 * scale));
+                    DrawSun(Colour.pink, Colour.red, centrePosX, centrePosY, (int)(21 * scale));
                     break;
                 case (byte)Centre.blue_giant:
-                    DrawSun(11, 1, centrePosX, centrePosY, (int)(19 * scale));
+                    DrawSun(Colour.teal, Colour.blue, centrePosX, centrePosY, (int)(19 * scale));
                     break;
                 case (byte)Centre.black_hole_binary:
                     // Binary types recurse into DrawCentre once per body, so the types passed here
@@ -628,7 +628,7 @@ namespace Game
         {
             // Zero or negative offsets become 0.1, so every point still advances the rotation.
             if (masterAngleOffset <= 0) { masterAngleOffset = 0.1f; }
-            // Inner third uses colour 1, middle third 4, outer third 5. Example: radius 30 puts
+            // Inner third uses blue, middle third red, outer third purple. Example: radius 30 puts
             // the band edges at 10 and 20.
             int band1 = radius / 3;
             int band2 = 2 * band1;
@@ -639,15 +639,15 @@ namespace Game
                 var startAngle = (int)masterAngle;
                 if (i < band1)
                 {
-                    front = 1;
+                    front = Colour.blue;
                 }
                 else if (i < band2)
                 {
-                    front = 4;
+                    front = Colour.red;
                 }
                 else
                 {
-                    front = 5;
+                    front = Colour.purple;
                 }
                 // The angular step shrinks outward, from radius on the innermost ring to 1 on the
                 // outermost, so outer rings are dense. masterAngle keeps growing across all rings,
@@ -740,17 +740,17 @@ namespace Game
                         float i2;
                         if (i < band1 + aOfs)
                         {
-                            front = 15;
+                            front = Colour.white;
                             i2 = i;
                         }
                         else if (i < band2 + aOfs)
                         {
-                            front = 5;
+                            front = Colour.purple;
                             i2 = i;
                         }
                         else
                         {
-                            front = 1;
+                            front = Colour.blue;
                             // Outer-band points are pushed out by up to 30 cells, which spreads
                             // the arms.
                             i2 = i + (j % 7) * 5;
@@ -884,23 +884,23 @@ namespace Game
         {
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(1, '►', x - 1, y);
-                Graphics2D.DrawCharacter(1, '◄', x + 1, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - 1);
-                Graphics2D.DrawCharacter(1, '▲', x, y + 1);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - 1, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + 1, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - 1);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + 1);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + 1, y + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - 1, y - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - 1, y + 1);
-                Graphics2D.DrawCharacter(10, '►', x + 1, y - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 1, y + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 1, y - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 1, y + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 1, y - 1);
             }
             char character;
             // A type missing from ENTITY_CHARACTERS leaves character as '\0', and that is what
             // gets drawn.
             Constant.ENTITY_CHARACTERS.TryGetValue(entity.type, out character);
-            Graphics2D.DrawCharacter(15, character, x, y);
+            Graphics2D.DrawCharacter(Colour.white, character, x, y);
         }
 
         public static void DrawRocks(Entity entity, int x, int y, bool flash, bool target, int index, bool systemLit, bool drawFromAbove, float scale)
@@ -910,19 +910,19 @@ namespace Game
 
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(1, '►', x - 2, y);
-                Graphics2D.DrawCharacter(1, '◄', x + 2, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - 2);
-                Graphics2D.DrawCharacter(1, '▲', x, y + 2);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - 2, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + 2, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - 2);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + 2);
             }
             int noOfChars = (int)(3 * scale);
             int noOfChars_2 = noOfChars / 2;
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars_2 + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars_2 - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars_2 - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars_2 + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars_2 + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars_2 - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars_2 - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars_2 + 1, y - noOfChars_2 - 1);
             }
             if (drawFromAbove)
             {
@@ -967,19 +967,19 @@ namespace Game
 
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(1, '►', x - 2, y);
-                Graphics2D.DrawCharacter(1, '◄', x + 2, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - 2);
-                Graphics2D.DrawCharacter(1, '▲', x, y + 2);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - 2, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + 2, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - 2);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + 2);
             }
             int noOfChars = (int)(3 * scale);
             int noOfChars_2 = noOfChars / 2;
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars_2 + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars_2 - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars_2 - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars_2 + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars_2 + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars_2 - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars_2 - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars_2 + 1, y - noOfChars_2 - 1);
             }
             // Both the simple and the top-down view reduce a station to a single character.
             if (ProgramState.simple3dEntities)
@@ -1003,14 +1003,14 @@ namespace Game
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
                 // The selection flash fills a disc two cells larger behind the body.
-                DrawFilledCircle(1, x, y, targetRadius + 2);
+                DrawFilledCircle(Colour.blue, x, y, targetRadius + 2);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
             }
             var soilColour = GetGeneralSoilColour(entity.subType);
             if (drawFromAbove)
@@ -1022,14 +1022,14 @@ namespace Game
                     if (entity.HasAtmosphere())
                     {
                         // Callers use entity.distance / 10 as the light strength.
-                        DrawSphere(9, 1, x, y, targetRadius + 1, entity.GetScaledAngle(), entity.distance / 10);
+                        DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, entity.GetScaledAngle(), entity.distance / 10);
                     }
                     DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, entity.GetScaledAngle(), entity.distance / 10);
                     return;
                 }
                 if (entity.HasAtmosphere())
                 {
-                    DrawFilledCircle(1, x, y, targetRadius + 1);
+                    DrawFilledCircle(Colour.blue, x, y, targetRadius + 1);
                 }
                 DrawFilledCircle(soilColour, x, y, targetRadius);
                 return;
@@ -1041,7 +1041,7 @@ namespace Game
                 var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
+                    DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 }
                 DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 return;
@@ -1058,44 +1058,44 @@ namespace Game
             int noOfChars_2 = targetRadius / 2;
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                DrawFilledCircle(1, x, y, targetRadius + 2);
+                DrawFilledCircle(Colour.blue, x, y, targetRadius + 2);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
             }
             short soilColour;
             switch (entity.subType)
             {
                 case 1:
-                    soilColour = 6;
+                    soilColour = Colour.gold;
                     break;
                 case 2:
-                    soilColour = 5;
+                    soilColour = Colour.purple;
                     break;
                 case 3:
-                    soilColour = 8;
+                    soilColour = Colour.dark_grey;
                     break;
                 case 4:
-                    soilColour = 14;
+                    soilColour = Colour.beige;
                     break;
                 case 5:
                 case 6:
                 case 7:
                 case 8:
-                    soilColour = 1;
+                    soilColour = Colour.blue;
                     break;
                 case 10:
                 case 11:
                 case 12:
                 case 13:
-                    soilColour = 11;
+                    soilColour = Colour.teal;
                     break;
                 default:
-                    soilColour = 4;
+                    soilColour = Colour.red;
                     break;
             }
             if (drawFromAbove)
@@ -1104,13 +1104,13 @@ namespace Game
                 {
                     if (entity.HasAtmosphere())
                     {
-                        DrawSphere(9, 1, x, y, targetRadius + 1, entity.GetScaledAngle(), entity.distance / 10);
+                        DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, entity.GetScaledAngle(), entity.distance / 10);
                     }
-                    // Colour 14 (subType 4) draws as an egg. Its lit form passes 7 as the first
-                    // colour and takes no light strength.
-                    if (soilColour == 14)
+                    // Beige (subType 4) draws as an egg. Its lit form passes light grey as the
+                    // first colour and takes no light strength.
+                    if (soilColour == Colour.beige)
                     {
-                        DrawEgg(7, soilColour, x, y, targetRadius, entity.GetScaledAngle());
+                        DrawEgg(Colour.light_grey, soilColour, x, y, targetRadius, entity.GetScaledAngle());
                         return;
                     }
                     DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, entity.GetScaledAngle(), entity.distance / 10);
@@ -1118,9 +1118,9 @@ namespace Game
                 }
                 if (entity.HasAtmosphere())
                 {
-                    DrawFilledCircle(1, x, y, targetRadius + 1);
+                    DrawFilledCircle(Colour.blue, x, y, targetRadius + 1);
                 }
-                if (soilColour == 14)
+                if (soilColour == Colour.beige)
                 {
                     // Unlit, both colours are the same, so the egg shows without shading.
                     DrawEgg(soilColour, soilColour, x, y, targetRadius, entity.GetScaledAngle());
@@ -1134,11 +1134,11 @@ namespace Game
                 var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
+                    DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
                 }
-                if (soilColour == 14)
+                if (soilColour == Colour.beige)
                 {
-                    DrawEgg(7, soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90);
+                    DrawEgg(Colour.light_grey, soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90);
                     return;
                 }
                 DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, entity.distance / 10);
@@ -1155,14 +1155,14 @@ namespace Game
             int noOfChars_2 = targetRadius / 2;
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                DrawFilledCircle(1, x, y, targetRadius + 2);
+                DrawFilledCircle(Colour.blue, x, y, targetRadius + 2);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
             }
             var soilColour = GetGasGiantColour(entity.subType);
             if (systemLit)
@@ -1188,22 +1188,22 @@ namespace Game
                 // from above and a full circle side-on, the reverse of the rest.
                 if ((GameState.inSystem + index) % 10 == 0)
                 {
-                    Graphics2D.DrawHorizontalLine('≡', 15, x - ringRadius, y, x + ringRadius);
+                    Graphics2D.DrawHorizontalLine('≡', Colour.white, x - ringRadius, y, x + ringRadius);
                 }
                 else
                 {
-                    DrawCircle(15, x, y, ringRadius, '≡');
+                    DrawCircle(Colour.white, x, y, ringRadius, '≡');
                 }
             }
             else
             {
                 if ((GameState.inSystem + index) % 10 == 0)
                 {
-                    DrawCircle(15, x, y, ringRadius, '≡');
+                    DrawCircle(Colour.white, x, y, ringRadius, '≡');
                 }
                 else
                 {
-                    Graphics2D.DrawHorizontalLine('≡', 15, x - ringRadius, y, x + ringRadius);
+                    Graphics2D.DrawHorizontalLine('≡', Colour.white, x - ringRadius, y, x + ringRadius);
                 }
             }
         }
@@ -1216,54 +1216,54 @@ namespace Game
             {
                 // The right marker sits at x + 16 because the body reaches right to its last
                 // segment.
-                Graphics2D.DrawCharacter(1, '►', x - 5, y);
-                Graphics2D.DrawCharacter(1, '◄', x + 16, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - 3);
-                Graphics2D.DrawCharacter(1, '▲', x, y + 3);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - 5, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + 16, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - 3);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + 3);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + 5, y + 3);
-                Graphics2D.DrawCharacter(10, '◄', x - 5, y - 3);
-                Graphics2D.DrawCharacter(10, '◄', x - 5, y + 3);
-                Graphics2D.DrawCharacter(10, '►', x + 5, y - 3);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 5, y + 3);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 5, y - 3);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 5, y + 3);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 5, y - 3);
             }
             if (systemLit)
             {
-                DrawSphere(12, 4, x, y, 3, angle, entity.distance / 10);
+                DrawSphere(Colour.pink, Colour.red, x, y, 3, angle, entity.distance / 10);
                 // Segments bob on wormAngle, 30° apart. Adding 0.5 before truncating rounds the
                 // offset, so on screen each segment moves at most one row up or down.
-                DrawSphere(12, 4, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
-                DrawSphere(12, 4, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                DrawSphere(Colour.pink, Colour.red, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                DrawSphere(Colour.pink, Colour.red, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
             }
             else
             {
-                DrawFilledCircle(4, x, y, 3);
-                DrawFilledCircle(4, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2);
-                DrawFilledCircle(4, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2);
+                DrawFilledCircle(Colour.red, x, y, 3);
+                DrawFilledCircle(Colour.red, x + 3, (int)(y + Math.Sin((GameState.wormAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2);
+                DrawFilledCircle(Colour.red, x + 6, (int)(y + Math.Sin((GameState.wormAngle + 60) * 0.01745329251994329576923690768489) + 0.5), 2);
             }
             // varA adds two more segments.
             if (entity.varA)
             {
                 if (systemLit)
                 {
-                    DrawSphere(12, 4, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
-                    DrawSphere(12, 4, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                    DrawSphere(Colour.pink, Colour.red, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+                    DrawSphere(Colour.pink, Colour.red, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
                 }
                 else
                 {
-                    DrawFilledCircle(4, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2);
-                    DrawFilledCircle(4, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2);
+                    DrawFilledCircle(Colour.red, x + 9, (int)(y + Math.Sin((GameState.wormAngle + 90) * 0.01745329251994329576923690768489) + 0.5), 2);
+                    DrawFilledCircle(Colour.red, x + 12, (int)(y + Math.Sin((GameState.wormAngle + 120) * 0.01745329251994329576923690768489) + 0.5), 2);
                 }
             }
             // varC above 0 and above 2 each add one '◄' drawn over the wipe colour.
             if (entity.varC > 0)
             {
-                Graphics2D.DrawCharacter(7, ProgramState.wipeColour, '◄', x - 3, y - 1);
+                Graphics2D.DrawCharacter(Colour.light_grey, ProgramState.wipeColour, '◄', x - 3, y - 1);
             }
             if (entity.varC > 2)
             {
-                Graphics2D.DrawCharacter(7, ProgramState.wipeColour, '◄', x - 3, y);
+                Graphics2D.DrawCharacter(Colour.light_grey, ProgramState.wipeColour, '◄', x - 3, y);
             }
         }
 
@@ -1273,26 +1273,26 @@ namespace Game
             var angle = entity.GetScaledAngle();
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(1, '►', x - 5, y);
-                Graphics2D.DrawCharacter(1, '◄', x + 16, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - 3);
-                Graphics2D.DrawCharacter(1, '▲', x, y + 3);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - 5, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + 16, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - 3);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + 3);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + 5, y + 3);
-                Graphics2D.DrawCharacter(10, '◄', x - 5, y - 3);
-                Graphics2D.DrawCharacter(10, '◄', x - 5, y + 3);
-                Graphics2D.DrawCharacter(10, '►', x + 5, y - 3);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 5, y + 3);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 5, y - 3);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - 5, y + 3);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + 5, y - 3);
             }
             // This body is always shaded; it takes no systemLit.
-            DrawSphere(8, 5, x, y, 2, angle, lightStrength);
-            DrawSphere(8, 9, x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 10) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
-            DrawSphere(8, 5, x + 6, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
-            // Blinks between colours 3 and 9 with ProgramState.flash.
-            Graphics2D.DrawCharacter(ProgramState.flash ? (short)3 : (short)9, '☼', x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5));
-            DrawSphere(8, 9, x + 9, (int)(y + Math.Sin((GameState.wormholeAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
-            DrawSphere(8, 5, x + 12, (int)(y + Math.Sin((GameState.wormholeAngle + 40) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+            DrawSphere(Colour.dark_grey, Colour.purple, x, y, 2, angle, lightStrength);
+            DrawSphere(Colour.dark_grey, Colour.cyan, x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 10) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
+            DrawSphere(Colour.dark_grey, Colour.purple, x + 6, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5), 3, angle, lightStrength);
+            // Blinks between turquoise and cyan with ProgramState.flash.
+            Graphics2D.DrawCharacter(ProgramState.flash ? Colour.turquoise : Colour.cyan, '☼', x + 3, (int)(y + Math.Sin((GameState.wormholeAngle + 20) * 0.01745329251994329576923690768489) + 0.5));
+            DrawSphere(Colour.dark_grey, Colour.cyan, x + 9, (int)(y + Math.Sin((GameState.wormholeAngle + 30) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
+            DrawSphere(Colour.dark_grey, Colour.purple, x + 12, (int)(y + Math.Sin((GameState.wormholeAngle + 40) * 0.01745329251994329576923690768489) + 0.5), 2, angle, lightStrength);
         }
 
         public static void DrawComet(Entity entity, int x, int y, bool flash, bool target, bool systemLit, bool drawFromAbove, float scale)
@@ -1302,14 +1302,14 @@ namespace Game
             int lightStrength = entity.distance / 10;
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                DrawFilledCircle(1, x, y, targetRadius + 2);
+                DrawFilledCircle(Colour.blue, x, y, targetRadius + 2);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - targetRadius - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + targetRadius + 1, y - noOfChars_2 - 1);
             }
             var soilColour = GetGeneralSoilColour(entity.subType);
             if (drawFromAbove)
@@ -1318,14 +1318,14 @@ namespace Game
                 {
                     if (entity.HasAtmosphere())
                     {
-                        DrawSphere(9, 1, x, y, targetRadius + 1, entity.GetScaledAngle(), lightStrength);
+                        DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, entity.GetScaledAngle(), lightStrength);
                     }
                     DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, entity.GetScaledAngle(), lightStrength);
                     return;
                 }
                 if (entity.HasAtmosphere())
                 {
-                    DrawFilledCircle(1, x, y, targetRadius + 1);
+                    DrawFilledCircle(Colour.blue, x, y, targetRadius + 1);
                 }
                 DrawFilledCircle(soilColour, x, y, targetRadius);
                 return;
@@ -1335,7 +1335,7 @@ namespace Game
                 var relativeAngle = MathsUtil.WrapValue(entity.GetScaledAngle() - GameState.transientCameraAngleY);
                 if (entity.HasAtmosphere())
                 {
-                    DrawSphere(9, 1, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, lightStrength);
+                    DrawSphere(Colour.cyan, Colour.blue, x, y, targetRadius + 1, relativeAngle > 180d ? 270 : 90, lightStrength);
                 }
                 DrawSphere(Colour.Brighten(soilColour), soilColour, x, y, targetRadius, relativeAngle > 180d ? 270 : 90, lightStrength);
                 return;
@@ -1352,28 +1352,28 @@ namespace Game
             int noOfChars_2 = noOfChars / 2;
             // Rings every 5°. The character comes from index, angle and ring, so the field holds
             // still between frames.
-            Graphics2D.DrawCharacter(13, '░', x, y);
+            Graphics2D.DrawCharacter(Colour.magenta, '░', x, y);
             for (int i = 0; i < 360; i += 5)
             {
                 for (int j = 1; j < noOfChars; j++)
                 {
-                    Graphics2D.DrawCharacter(13, GetRandomSporeCharacter(index + i + (j * 2)), x + (int)(Math.Sin(i * 0.01745329251994329576923690768489) * j), y + (int)(-Math.Cos(i * 0.01745329251994329576923690768489) * j * 0.5));
+                    Graphics2D.DrawCharacter(Colour.magenta, GetRandomSporeCharacter(index + i + (j * 2)), x + (int)(Math.Sin(i * 0.01745329251994329576923690768489) * j), y + (int)(-Math.Cos(i * 0.01745329251994329576923690768489) * j * 0.5));
                 }
             }
             // Markers are drawn after the field so they stay on top.
             if (ProgramState.showUi && flash && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(1, '►', x - noOfChars, y);
-                Graphics2D.DrawCharacter(1, '◄', x + noOfChars, y);
-                Graphics2D.DrawCharacter(1, '▼', x, y - noOfChars_2);
-                Graphics2D.DrawCharacter(1, '▲', x, y + noOfChars_2);
+                Graphics2D.DrawCharacter(Colour.blue, '►', x - noOfChars, y);
+                Graphics2D.DrawCharacter(Colour.blue, '◄', x + noOfChars, y);
+                Graphics2D.DrawCharacter(Colour.blue, '▼', x, y - noOfChars_2);
+                Graphics2D.DrawCharacter(Colour.blue, '▲', x, y + noOfChars_2);
             }
             if (ProgramState.showUi && target && ProgramState.flash)
             {
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars + 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars - 1, y - noOfChars_2 - 1);
-                Graphics2D.DrawCharacter(10, '◄', x - noOfChars - 1, y + noOfChars_2 + 1);
-                Graphics2D.DrawCharacter(10, '►', x + noOfChars + 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars + 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars - 1, y - noOfChars_2 - 1);
+                Graphics2D.DrawCharacter(Colour.mint, '◄', x - noOfChars - 1, y + noOfChars_2 + 1);
+                Graphics2D.DrawCharacter(Colour.mint, '►', x + noOfChars + 1, y - noOfChars_2 - 1);
             }
         }
 
@@ -1400,19 +1400,19 @@ namespace Game
         {
             switch (subType)
             {
-                case 1: return 6;
-                case 2: return 5;
-                case 3: return 8;
-                case 4: return 14;
-                case 5: return 4;
-                case 6: return 6;
-                case 7: return 5;
-                case 8: return 8;
-                case 10: return 4;
-                case 11: return 6;
-                case 12: return 5;
-                case 13: return 8;
-                default: return 4;
+                case 1: return Colour.gold;
+                case 2: return Colour.purple;
+                case 3: return Colour.dark_grey;
+                case 4: return Colour.beige;
+                case 5: return Colour.red;
+                case 6: return Colour.gold;
+                case 7: return Colour.purple;
+                case 8: return Colour.dark_grey;
+                case 10: return Colour.red;
+                case 11: return Colour.gold;
+                case 12: return Colour.purple;
+                case 13: return Colour.dark_grey;
+                default: return Colour.red;
             }
         }
 
@@ -1420,10 +1420,10 @@ namespace Game
         {
             switch (subType)
             {
-                case 1: return 6;
-                case 2: return 5;
-                case 3: return 4;
-                default: return 8;
+                case 1: return Colour.gold;
+                case 2: return Colour.purple;
+                case 3: return Colour.red;
+                default: return Colour.dark_grey;
             }
         }
 
@@ -1431,11 +1431,11 @@ namespace Game
         {
             switch (subType)
             {
-                case 1: return 6;
-                case 2: return 1;
-                case 3: return 5;
-                case 4: return 4;
-                default: return 2;
+                case 1: return Colour.gold;
+                case 2: return Colour.blue;
+                case 3: return Colour.purple;
+                case 4: return Colour.red;
+                default: return Colour.green;
             }
         }
 
@@ -1453,11 +1453,11 @@ namespace Game
         {
             switch (spaceColour)
             {
-                case 1: ProgramState.wipeColour = 1; break;
-                case 2: ProgramState.wipeColour = 8; break;
-                case 3: ProgramState.wipeColour = 5; break;
-                // Any other value clears to colour 0.
-                default: ProgramState.wipeColour = 0; break;
+                case 1: ProgramState.wipeColour = Colour.blue; break;
+                case 2: ProgramState.wipeColour = Colour.dark_grey; break;
+                case 3: ProgramState.wipeColour = Colour.purple; break;
+                // Any other value clears to black.
+                default: ProgramState.wipeColour = Colour.black; break;
             }
         }
 
@@ -1479,7 +1479,7 @@ namespace Game
             int litStart = (int)(((360 - angle) / 360f) * width);
             int litEnd = (int)(((360 - angle + 180) / 360f) * width);
             short soilColour = entity.type == 3 ? GetPlanetSoilColour(entity.subType) : GetGeneralSoilColour(entity.subType);
-            DrawAtmosphere(9, (int)(x + halfWidth * scale), (int)(y + halfDepth * scale), (int)((editableDepth + -2) * scale), (int)((editableDepth + 4) * scale));
+            DrawAtmosphere(Colour.cyan, (int)(x + halfWidth * scale), (int)(y + halfDepth * scale), (int)((editableDepth + -2) * scale), (int)((editableDepth + 4) * scale));
             for (int offY = 0; offY < editableDepth; offY++)
             {
                 float d = Math.Abs(offY - halfDepth);
@@ -1602,9 +1602,10 @@ namespace Game
 
         public static void DrawCloud(byte skyTile, int x, int y, bool tileLit, bool front)
         {
-            // Near clouds are brighter than far ones: 15 lit or 8 unlit in front, 11 or 1 behind.
+            // Near clouds are brighter than far ones: white lit or dark grey unlit in front, teal or
+            // blue behind.
             // SKY_CHARACTERS needs entries for both 197 and 198.
-            Graphics2D.DrawCharacter(tileLit ? (front ? (short)15 : (short)11) : (front ? (short)8 : (short)1), Constant.SKY_CHARACTERS[skyTile], x, y);
+            Graphics2D.DrawCharacter(tileLit ? (front ? Colour.white : Colour.teal) : (front ? Colour.dark_grey : Colour.blue), Constant.SKY_CHARACTERS[skyTile], x, y);
         }
 
         public static void DrawScaledFlatEntity(Entity entity, int x, int y, bool systemLit, float scale)
