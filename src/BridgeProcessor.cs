@@ -265,11 +265,11 @@ namespace Game
 
         private void Jam(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(10))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_jam))
             {
                 if (currentEntity == null)
                 {
-                    ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("nothingToJam"), ActionUtil.GetCrewMemberWhoCanPerform(10));
+                    ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("nothingToJam"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_jam));
                     return;
                 }
 
@@ -281,13 +281,13 @@ namespace Game
                     case 11:
                     case 12:
                     case 13:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamInanimate"), ActionUtil.GetCrewMemberWhoCanPerform(10));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamInanimate"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_jam));
                         break;
                     case 2:
                     case 3:
                     case 4:
                     case 7:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform(10));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_jam));
                         break;
                     case 8:
                         // Type 8 with varB 5 and shields down destroys the ship. The same check
@@ -299,14 +299,14 @@ namespace Game
                         }
                         else
                         {
-                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform(10));
+                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_jam));
                         }
                         break;
                     case 9:
                         // Jamming sets varB 60, so a later Zap on this entity takes the
                         // counter-ram branch.
                         currentEntity.varB = 60;
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform(10));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("jamDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_jam));
                         break;
                 }
             }
@@ -318,33 +318,33 @@ namespace Game
 
         private void Scan(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(9))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_scan))
             {
                 if (currentEntity == null)
                 {
-                    ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("nothingToScan"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                    ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("nothingToScan"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                     return;
                 }
 
                 switch (currentEntity.type)
                 {
                     case 1:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanRocks"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanRocks"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 2:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanMoon"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanMoon"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 3:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanPlanet"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanPlanet"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 4:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanGasGiant"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanGasGiant"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 5:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanMaterial"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanMaterial"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 7:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanStation"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanStation"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 8:
                         if (currentEntity.varB == 5 && !GameState.shields)
@@ -354,24 +354,24 @@ namespace Game
                         }
                         else
                         {
-                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         }
                         break;
                     case 9:
                         currentEntity.varB = 30;
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanDrengelus", currentEntity.varD), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanDrengelus", currentEntity.varD), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 10:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanHeart"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanHeart"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 11:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanHusk"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanHusk"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 12:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanComet"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanComet"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                     case 13:
-                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanSpores"), ActionUtil.GetCrewMemberWhoCanPerform(9));
+                        ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("scanSpores"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_scan));
                         break;
                 }
             }
@@ -383,7 +383,7 @@ namespace Game
 
         private void BeamIn(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(7))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_pick_up))
             {
                 if (currentEntity != null)
                 {
@@ -396,14 +396,14 @@ namespace Game
                             case 10:
                                 beeper.BeepAcknowledge();
                                 GameState.systems[GameState.inSystem].entities[GameState.inEntity] = null;
-                                ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName(207), 1));
-                                InventoryUtil.Give(207);
+                                ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName((byte)Tile.orb_grey), 1));
+                                InventoryUtil.Give((byte)Tile.orb_grey);
                                 break;
                             case 11:
                                 beeper.BeepAcknowledge();
                                 GameState.systems[GameState.inSystem].entities[GameState.inEntity] = null;
-                                ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName(208), 1));
-                                InventoryUtil.Give(208);
+                                ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName((byte)Tile.orb_blue), 1));
+                                InventoryUtil.Give((byte)Tile.orb_blue);
                                 break;
                             case 8:
                                 if (currentEntity.varB == 5 && !GameState.shields)
@@ -451,13 +451,13 @@ namespace Game
                     // for the headline below.
                     GameState.systems[GameState.inSystem].entities[GameState.inEntity] = null;
 
-                    // Collectible 242 can drop only once, with a 1 in 10 chance per grab of this
+                    // Hard plating can drop only once, with a 1 in 10 chance per grab of this
                     // type. Otherwise the grab pays from the loot table.
-                    if (!AttributeUtil.Contains(GameState.collectibles, 242) && random.Next(10) == 0)
+                    if (!AttributeUtil.Contains(GameState.collectibles, (byte)Collectible.hard_plating) && random.Next(10) == 0)
                     {
-                        AttributeUtil.Add(GameState.collectibles, 242);
+                        AttributeUtil.Add(GameState.collectibles, (byte)Collectible.hard_plating);
                         GameUtil.CheckCollectibles();
-                        ProgramUtil.Message(ProgramState.language.GetText("collectedCollectible", ProgramState.language.GetTileName(242)));
+                        ProgramUtil.Message(ProgramState.language.GetText("collectedCollectible", ProgramState.language.GetTileName((byte)Collectible.hard_plating)));
                         GameState.headline = ProgramState.language.GetText("eventCollectible") + currentEntity.name;
                     }
                     else
@@ -502,14 +502,14 @@ namespace Game
                 case 10:
                     beeper.BeepAcknowledge();
                     GameState.systems[GameState.inSystem].entities[GameState.inEntity] = null;
-                    ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName(207), 1));
-                    InventoryUtil.Give(207);
+                    ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName((byte)Tile.orb_grey), 1));
+                    InventoryUtil.Give((byte)Tile.orb_grey);
                     break;
                 case 11:
                     beeper.BeepAcknowledge();
                     GameState.systems[GameState.inSystem].entities[GameState.inEntity] = null;
-                    ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName(208), 1));
-                    InventoryUtil.Give(208);
+                    ProgramUtil.Message(ProgramState.language.GetText("pickedUp", ProgramState.language.GetTileName((byte)Tile.orb_blue), 1));
+                    InventoryUtil.Give((byte)Tile.orb_blue);
                     break;
                 case 8:
                     if (currentEntity.varB == 5 && !GameState.shields)
@@ -530,11 +530,11 @@ namespace Game
 
         private void PrepareForRam(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(12))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_ram))
             {
                 if (currentEntity == null)
                 {
-                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToRam"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToRam"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                     return;
                 }
 
@@ -543,7 +543,7 @@ namespace Game
                     case 5:
                     case 10:
                     case 11:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramMaterials"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramMaterials"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                         // These types are removed before the ram, so they are lost rather than
                         // collected.
                         PlayerUtil.GetCurrentSystem().entities[GameState.inEntity] = null;
@@ -555,7 +555,7 @@ namespace Game
                     case 4:
                     case 7:
                     case 12:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                         break;
                     case 8:
                         if (currentEntity.varB == 5 && !GameState.shields)
@@ -569,12 +569,12 @@ namespace Game
                             // give the plain line. The ram happens in either case.
                             if (currentEntity.varA)
                             {
-                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramGuttelusTail"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramGuttelusTail"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                                 currentEntity.varA = false;
                             }
                             else
                             {
-                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                             }
 
                             Ram();
@@ -582,11 +582,11 @@ namespace Game
                         break;
                     case 9:
                         currentEntity.varB = 60;
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                         Ram();
                         break;
                     case 13:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramSpores"), ActionUtil.GetCrewMemberWhoCanPerform(12));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("ramSpores"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_ram));
                         break;
                 }
             }
@@ -609,16 +609,16 @@ namespace Game
             GameState.bridgeDrawOffsetY = (short)(ProgramState.midScreenY + 2);
             GameState.encounterCountdown = 5;
             beeper.BeepError();
-            ShipUtil.AddRandomDamage(1);
+            ShipUtil.AddRandomDamage((byte)TargetDamageCode.MISUSE);
         }
 
         private void BackAway(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(13))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_cruise))
             {
                 if (currentEntity == null)
                 {
-                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToBackAway"), ActionUtil.GetCrewMemberWhoCanPerform(13));
+                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToBackAway"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
                     return;
                 }
 
@@ -628,7 +628,7 @@ namespace Game
                     case 10:
                     case 11:
                     case 13:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayMaterials"), ActionUtil.GetCrewMemberWhoCanPerform(13));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayMaterials"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
                         break;
                     case 1:
                     case 2:
@@ -636,23 +636,23 @@ namespace Game
                     case 4:
                     case 7:
                     case 12:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform(13));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
                         break;
                     case 8:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform(13));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayGuttelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
                         // Sets varB to 2, which takes the entity out of the varB 5 lethal state.
                         currentEntity.varB = 2;
                         break;
                     case 9:
                         currentEntity.varB = 20;
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform(13));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("backAwayDrengelus"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
 
-                        // Tile 154 is given only with addon 1 fitted and when neither 154 nor 19
-                        // is already held, so it cannot be obtained twice this way.
-                        if (AttributeUtil.Contains(GameState.addons, 1) && !InventoryUtil.Contains(154) && !InventoryUtil.Contains(19))
+                        // A drengelus is given only with addon 1 fitted and when neither it nor a
+                        // dreng fruit is already held, so it cannot be obtained twice this way.
+                        if (AttributeUtil.Contains(GameState.addons, 1) && !InventoryUtil.Contains((byte)Tile.drengelus) && !InventoryUtil.Contains((byte)Tile.dreng_fruit))
                         {
-                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("drengSeedGrab"), ActionUtil.GetCrewMemberWhoCanPerform(13));
-                            InventoryUtil.Give(154);
+                            ShipUtil.AddLeftBridgeChat(ProgramState.language.GetText("drengSeedGrab"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_cruise));
+                            InventoryUtil.Give((byte)Tile.drengelus);
                         }
                         break;
                 }
@@ -665,11 +665,11 @@ namespace Game
 
         private void EvasiveManeuvers(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(14))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_evade))
             {
                 if (currentEntity == null)
                 {
-                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToEvade"), ActionUtil.GetCrewMemberWhoCanPerform(14));
+                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("nothingToEvade"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_evade));
                     return;
                 }
 
@@ -680,14 +680,14 @@ namespace Game
                     case 7:
                     case 10:
                     case 11:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeStatic"), ActionUtil.GetCrewMemberWhoCanPerform(14));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeStatic"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_evade));
                         break;
                     case 2:
                     case 3:
                     case 4:
                     case 12:
                     case 13:
-                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform(14));
+                        ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeLargeObject"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_evade));
                         break;
                     case 8:
                         if (currentEntity.varB == 5 && !GameState.shields)
@@ -721,7 +721,7 @@ namespace Game
         /// </summary>
         private void Evade()
         {
-            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeObject"), ActionUtil.GetCrewMemberWhoCanPerform(14));
+            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("evadeObject"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_evade));
             GameState.drawRamLines = false;
             GameState.drawEvasion = true;
             GameState.encounterCountdown = 20;
@@ -729,7 +729,7 @@ namespace Game
 
         private void FireFutons(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(16))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_futon_cannon))
             {
                 long currentTime = ProgramUtil.GetMillis();
 
@@ -753,11 +753,11 @@ namespace Game
                     }
 
                     // Sent even when the check above has just destroyed the ship.
-                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("futonsFired"), ActionUtil.GetCrewMemberWhoCanPerform(16));
+                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("futonsFired"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_futon_cannon));
                 }
                 else
                 {
-                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("noFutonsFired"), ActionUtil.GetCrewMemberWhoCanPerform(16));
+                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("noFutonsFired"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_futon_cannon));
                 }
 
                 // Updated on every use, including refused ones. Repeated presses within 30 s keep
@@ -772,7 +772,7 @@ namespace Game
 
         private void Zap(Entity currentEntity)
         {
-            if (ActionUtil.CanPerform(17))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_weapon_select))
             {
                 if (currentEntity != null)
                 {
@@ -783,7 +783,7 @@ namespace Game
                         case 11:
                         case 13:
                             PlayerUtil.GetCurrentSystem().entities[GameState.inEntity] = null;
-                            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapDestroy"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapDestroy"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                             break;
                         case 8:
                             if (currentEntity.varB == 5 && !GameState.shields)
@@ -800,11 +800,11 @@ namespace Game
                                     // counts down to 0 and then only the no-teeth line is shown.
                                     currentEntity.varB = 5;
                                     currentEntity.varC--;
-                                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("guttelusToothLoss"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("guttelusToothLoss"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                                 }
                                 else
                                 {
-                                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("guttelusNoTeeth"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                                    ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("guttelusNoTeeth"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                                 }
                             }
                             break;
@@ -812,7 +812,7 @@ namespace Game
                             // varB on this entity type is set elsewhere in this class: Scan,
                             // Evade, FireFutons and raising shields set 30, Jam and Ram set 60,
                             // BackAway sets 20. 30 leaves a glowing heart, type 10, which Grab or
-                            // BeamIn later turn into tile 207. 60 triggers a counter-ram. Anything
+                            // BeamIn later turn into a grey orb. 60 triggers a counter-ram. Anything
                             // else destroys it. Both the heart and plain-destroy outcomes send a
                             // transmission and add 5000 to the fine, while the 60 outcome does
                             // not.
@@ -821,14 +821,14 @@ namespace Game
                                 // The new entity keeps the old distance and angle so it appears
                                 // where the destroyed one was.
                                 PlayerUtil.GetCurrentSystem().entities[GameState.inEntity] = new Entity(ProgramState.language.GetText("glowingHeart"), 10, 0, currentEntity.distance, currentEntity.angle);
-                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapHeart"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapHeart"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                                 TransmissionUtil.Send(GameState.doggos ? (byte)27 : (byte)0, GameState.inSystem, GameState.inEntity, ProgramState.language.GetText("primeDirective2"));
                                 GameState.fine += 5000;
                             }
                             else if (currentEntity.varB == 60)
                             {
                                 PlayerUtil.GetCurrentSystem().entities[GameState.inEntity] = null;
-                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapAttacked"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapAttacked"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                                 GameState.drawEvasion = false;
                                 GameState.drawRamLines = true;
                                 GameState.bridgeDrawOffsetX = (short)(ProgramState.midScreenX - 2);
@@ -840,19 +840,19 @@ namespace Game
                                 if (!GameState.shields)
                                 {
                                     beeper.BeepError();
-                                    ShipUtil.AddRandomDamage(1);
+                                    ShipUtil.AddRandomDamage((byte)TargetDamageCode.MISUSE);
                                 }
                             }
                             else
                             {
                                 PlayerUtil.GetCurrentSystem().entities[GameState.inEntity] = null;
-                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapDestroy"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                                ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapDestroy"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                                 TransmissionUtil.Send(GameState.doggos ? (byte)27 : (byte)0, GameState.inSystem, GameState.inEntity, ProgramState.language.GetText("primeDirective2"));
                                 GameState.fine += 5000;
                             }
                             break;
                         default:
-                            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapNoEffect"), ActionUtil.GetCrewMemberWhoCanPerform(17));
+                            ShipUtil.AddRightBridgeChat(ProgramState.language.GetText("zapNoEffect"), ActionUtil.GetCrewMemberWhoCanPerform((byte)ActionKey.ship_weapon_select));
                             break;
                     }
                 }
@@ -887,7 +887,7 @@ namespace Game
 
         private void ToggleParkingOrbit()
         {
-            if (ActionUtil.CanPerform(15))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_adjust_orbit))
             {
                 GameState.parkingOrbit = !GameState.parkingOrbit;
             }
@@ -899,7 +899,7 @@ namespace Game
 
         private void ToggleDampeners()
         {
-            if (ActionUtil.CanPerform(2))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_move_entity))
             {
                 GameState.dampeners = !GameState.dampeners;
             }
@@ -911,7 +911,7 @@ namespace Game
 
         private void ActivateDestructionSystem()
         {
-            if (ActionUtil.CanPerform(19))
+            if (ActionUtil.CanPerform((byte)ActionKey.ship_destruct))
             {
                 GameState.destructionSystemOn = true;
             }
@@ -995,7 +995,7 @@ namespace Game
                             break;
                     }
 
-                    if (ship.faction == 4)
+                    if (ship.faction == (byte)Faction.PLAYER)
                     {
                         // Orders can be added only while inside an entity at zoom 500. Setting the
                         // current order here, like changing its type, also needs the ship to
@@ -1140,9 +1140,9 @@ namespace Game
             switch (ship.faction)
             {
                 // Hailing an own ship posts the hail line but no reply.
-                case 4:
+                case (byte)Faction.PLAYER:
                     break;
-                case 5:
+                case (byte)Faction.PIRACY:
                     GeneratePirateTransmission(system, ship);
                     break;
                 default:
@@ -1329,10 +1329,10 @@ namespace Game
             if (GameState.bounties.Contains(ship.transientIndex))
             {
                 TransmissionUtil.Send(CrewUtil.GetPortraitFrame(ship.species), ProgramState.language.GetText("bountyApology"));
-                InventoryUtil.Give(236);
-                // Paying out changes the faction from 5. The ship then gets the ordinary
+                InventoryUtil.Give((byte)Tile.apology);
+                // Paying out changes the faction from PIRACY. The ship then gets the ordinary
                 // transmission on later hails, and Buy charges it the non-pirate price.
-                ship.faction = 3;
+                ship.faction = (byte)Faction.FREIGHT;
                 GameState.headline = ProgramState.language.GetText("eventBounty") + system.name + ProgramState.language.GetText("eventSystem");
             }
             else
@@ -1355,10 +1355,10 @@ namespace Game
 
         private void Buy(Ship ship)
         {
-            // Pirates, faction 5, cost 30000. Ships of species 7 in doggos mode, or of species 1
+            // Pirates cost 30000. Ships of species 7 in doggos mode, or of species 1
             // otherwise, cost 20000. All others cost 25000. Unlimited mode skips both the funds
             // check and the deduction.
-            int price = ship.faction == 5 ? 30000 : ship.species == (GameState.doggos ? 7 : 1) ? 20000 : 25000;
+            int price = ship.faction == (byte)Faction.PIRACY ? 30000 : ship.species == (GameState.doggos ? 7 : 1) ? 20000 : 25000;
 
             if (GameState.chits < price && !GameState.unlimitedMode)
             {
@@ -1374,9 +1374,9 @@ namespace Game
                     GameState.chits -= price;
                 }
 
-                // Faction 4 is the one handled by the fleet-management menus, so the bought ship
-                // gets those menus from the next frame.
-                ship.faction = 4;
+                // The player's faction is the one the fleet-management menus handle, so the
+                // bought ship gets those menus from the next frame.
+                ship.faction = (byte)Faction.PLAYER;
                 ProgramUtil.Message(ProgramState.language.GetText("shipBought", ship.name));
             }
         }
@@ -1436,13 +1436,13 @@ namespace Game
         }
 
         /// <summary>
-        /// Returns to room 5 with the menu selection reset to the first item.
+        /// Returns to the corridor with the menu selection reset to the first item.
         /// </summary>
         private void Leave()
         {
             beeper.BeepAcknowledge();
             GameState.menuChoice = 0;
-            GameState.room = 5;
+            GameState.room = (byte)Interior.CORRIDOR;
         }
     }
 }

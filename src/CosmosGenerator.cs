@@ -21,7 +21,7 @@ namespace Game {
 				int column = ( i + SIDE * SIDE / 2 ) % SIDE, row = ( i + SIDE * SIDE / 2 ) / SIDE % SIDE;
 				System system = new System( GenerationConstant.SYSTEM_NAMES[i % GenerationConstant.SYSTEM_NAMES.Length], ( column - 1 ) * SPACING, ( row - 1 ) * SPACING, ( i == 0 ) ? (byte) Centre.yellow_main_sequence : ( i == PIRATE_SYSTEM ) ? (byte) Centre.black_dwarf : (byte) random.Next( 1, 53 ) );
 				GameState.systems[i] = system;
-				byte[] types = ( i == 0 ) ? new byte[] { 3, 1, 2, 4, 5, 7, 8, 9, 11, 12 } : new byte[] { 3, (byte) random.Next( 1, 6 ), ( i == PIRATE_SYSTEM ) ? (byte) 7 : (byte) random.Next( 7, 13 ) };
+				byte[] types = ( i == 0 ) ? new byte[] { 3, 1, 2, 4, 5, 7, 8, 9, 11, 12 } : new byte[] { 3, (byte) random.Next( 1, 6 ), ( i == PIRATE_SYSTEM ) ? (byte) EntityType.STATION : (byte) random.Next( 7, 13 ) };
 				system.entities = new Entity[types.Length];
 				for ( int j = 0; j < types.Length; j++ ) {
 					system.entities[j] = GenerateEntity( system, types[j], 40 + j * 25 );
@@ -38,13 +38,13 @@ namespace Game {
 			AddShip( Faction.PIRACY, 0 );
 			AddShip( Faction.FREIGHT, 0 );
 			for ( int i = 0; i < 6; i++ ) {
-				AddShip( (Faction) ( new[] { 1, 2, 3, 5, 6 }[random.Next( 5 )] ), random.Next( GameState.systems.Length ) );
+				AddShip( new[] { Faction.HEALTH, Faction.SCIENCE, Faction.FREIGHT, Faction.PIRACY, Faction.ALIEN }[random.Next( 5 )], random.Next( GameState.systems.Length ) );
 			}
 			GameState.stars = InitialisationUtil.GenerateStarField( ProgramState.screenWidth * 2, ProgramState.screenHeight, GameState.cosmosName.Length + 1 );
 		}
 
 		private static Entity GenerateEntity ( System system, byte type, int distance ) {
-			string name = ( type == 7 ) ? LanguageUtil.GenerateStationName( system ) : system.name + " " + distance / 25;
+			string name = ( type == (byte) EntityType.STATION ) ? LanguageUtil.GenerateStationName( system ) : system.name + " " + distance / 25;
 			Entity entity = new Entity( name, type, ( type >= 2 && type <= 4 ) ? (byte) random.Next( 1, 5 ) : (byte) 0, distance, random.Next( 360 ), (byte) random.Next( 1, 5 ) );
 			switch ( type ) {
 				case 1:
@@ -57,11 +57,11 @@ namespace Game {
 				case 3:
 				case 4:
 				case 12:
-					GenerateWaterWorldPlanetMap( entity, type == 3, true, 2 + entity.size, entity.GetClearTile() );
+					GenerateWaterWorldPlanetMap( entity, type == (byte) EntityType.PLANETOID, true, 2 + entity.size, entity.GetClearTile() );
 					if ( type != 12 ) {
 						GeneratePlanetPetroopStation( entity, true );
 					}
-					GenerateSkyMap( entity, ( type == 3 ) ? 32 : 4 );
+					GenerateSkyMap( entity, ( type == (byte) EntityType.PLANETOID ) ? 32 : 4 );
 					break;
 				case 7:
 					system.hasStation = true;

@@ -15,17 +15,17 @@ namespace Game {
 				if ( entity.type == (byte) EntityType.PLANETOID || entity.type == (byte) EntityType.NEBULA || entity.type == (byte) EntityType.MOON ) {
 					int x = random.Next( entity.GetWidth() );
 					int z = random.Next( entity.GetEditableDepth() );
-					if ( entity.GetAirRaw( x, z ) == 205 ) {
+					if ( entity.GetAirRaw( x, z ) == (byte) Tile.tytopop_hive ) {
 						TileUtil.Destroy( entity, x, z );
 					}
 					byte ground = entity.GetGroundRaw( x, z );
-					if ( ground >= 98 && ground <= 101 ) {
+					if ( ground >= (byte) Tile.rock && ground <= (byte) Tile.tree ) {
 						// This check runs after any Destroy above, so it sees the air tile as that
 						// call left it.
 						if ( TileUtil.IsPassable( entity.GetAirRaw( x, z ) ) ) {
-							entity.SetAirRaw( x, z, 205 );
+							entity.SetAirRaw( x, z, (byte) Tile.tytopop_hive );
 						}
-					} else if ( ground == 205 ) {
+					} else if ( ground == (byte) Tile.tytopop_hive ) {
 						TileUtil.Destroy( entity, x, z );
 					}
 				}
