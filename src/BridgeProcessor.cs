@@ -482,14 +482,14 @@ namespace Game
                                 // that pays the row.
                                 if (chance > maximum && chance < Constant.MATERIAL_LOOT_TABLE[j, 2])
                                 {
-                                    byte textureId = (byte)Constant.MATERIAL_LOOT_TABLE[j, 0];
+                                    byte tileId = (byte)Constant.MATERIAL_LOOT_TABLE[j, 0];
                                     // Next(1, n + 1) yields 1 to n inclusive, so every award is at
                                     // least one item.
-                                    short quantity = (byte)random.Next(1, Constant.MATERIAL_LOOT_TABLE[j, 1] + 1);
+                                    short quantity = (short)random.Next(1, Constant.MATERIAL_LOOT_TABLE[j, 1] + 1);
 
-                                    InventoryUtil.Give(textureId, quantity);
+                                    InventoryUtil.Give(tileId, quantity);
 
-                                    received += "<br/>" + ProgramState.language.GetTileName(textureId) + " (x" + quantity + ")";
+                                    received += "<br/>" + ProgramState.language.GetTileName(tileId) + " (x" + quantity + ")";
 
                                     maximum = (byte)Constant.MATERIAL_LOOT_TABLE[j, 2];
                                 }

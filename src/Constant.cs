@@ -23,10 +23,6 @@ namespace Game {
 		public static readonly Dictionary<byte, char> SKY_CHARACTERS = new Dictionary<byte, char> {
 			{ 197, '░' }, { 198, '▒' }
 		};
-		/// <summary>
-		/// The actions each crew rank may perform, by rank: 0 is the commander, who may perform
-		/// every ActionKey.
-		/// </summary>
 		public static readonly ShopItem[] PARTS_SHOP_STOCK = {
 			new ShopItem( (int) Tile.station_kit, 4000, -1 ),
 			new ShopItem( (int) Tile.planet_seed, 3000, -1 ),
@@ -59,6 +55,10 @@ namespace Game {
 			new ShopItem( (int) Addon.zip_engine, 20000, -1 )
 		};
 		public const byte RANK_COMMANDER = 0;
+		/// <summary>
+		/// The actions each crew rank may perform, by rank: 0 is the commander, who may perform
+		/// every ActionKey.
+		/// </summary>
 		public static readonly byte[][] RANK_ACTIONS = {
 			new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22 }
 		};

@@ -862,8 +862,7 @@ namespace Game
         public static void DrawGasGiantBackground(short primaryColour, short secondaryColour, int x, int y, int targetRadius, float angleOffset, int masterAngleOffset)
         {
             var angle = 360f;
-            int band = 0;
-            band = targetRadius / 2;
+            int band = targetRadius / 2;
             // Each ring starts angleOffset degrees behind the one inside it, twisting the bands.
             // Rings inside half the radius use secondaryColour.
             for (int r = 1; r <= targetRadius; r++)
@@ -1479,7 +1478,7 @@ namespace Game
             int litStart = (int)(((360 - angle) / 360f) * width);
             int litEnd = (int)(((360 - angle + 180) / 360f) * width);
             short soilColour = entity.type == 3 ? GetPlanetSoilColour(entity.subType) : GetGeneralSoilColour(entity.subType);
-            DrawAtmosphere(Colour.cyan, (int)(x + halfWidth * scale), (int)(y + halfDepth * scale), (int)((editableDepth + -2) * scale), (int)((editableDepth + 4) * scale));
+            DrawAtmosphere(Colour.cyan, (int)(x + halfWidth * scale), (int)(y + halfDepth * scale), (int)((editableDepth - 2) * scale), (int)((editableDepth + 4) * scale));
             for (int offY = 0; offY < editableDepth; offY++)
             {
                 float d = Math.Abs(offY - halfDepth);
@@ -1534,10 +1533,9 @@ namespace Game
             {
                 quadrant = 0;
             }
-            int offX;
             // Near clouds read the same half of the surface as the ground. Far clouds read the
             // other half and are mirrored horizontally when placed below.
-            offX = GameState.flipSide == front ? editableWidth : 0;
+            int offX = GameState.flipSide == front ? editableWidth : 0;
             // Sampling at half steps and spreading the offsets by 1.2 keeps the scaled cloud layer
             // free of gaps.
             for (float posX = 0; posX < editableWidth; posX += 0.5f)

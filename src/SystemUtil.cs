@@ -65,7 +65,7 @@ namespace Game {
 					(byte) ( 5 + random.Next( 4 ) ),
 					250,
 					random.Next( 360 ),
-					(byte) 15
+					15
 				);
 				CosmosGenerator.GenerateWaterWorldPlanetMap( newEntities[newEntities.Length - 1], false, false, 10, newEntities[newEntities.Length - 1].GetClearTile() );
 				CosmosGenerator.GeneratePlanetPetroopStation( newEntities[newEntities.Length - 1], true );
