@@ -17,27 +17,24 @@ namespace Game{
             // show for every tile.
             try{
                 // ==COLOURS==
-                colour.Add((short)Colour.black, "Black");
-                // Colour keys are cast to short. Each enum member is a constant, so a member whose
-                // value does not fit in a short fails to compile at this cast rather than
-                // wrapping. Transparent gets a name like the real colours, so it is found by the
-                // same lookup.
-                colour.Add((short)Colour.blue, "Blue");
-                colour.Add((short)Colour.green, "Green");
-                colour.Add((short)Colour.turquoise, "Turquoise");
-                colour.Add((short)Colour.red, "Red");
-                colour.Add((short)Colour.purple, "Purple");
-                colour.Add((short)Colour.gold, "Gold");
-                colour.Add((short)Colour.light_grey, "Light grey");
-                colour.Add((short)Colour.dark_grey, "Dark grey");
-                colour.Add((short)Colour.cyan, "Cyan");
-                colour.Add((short)Colour.mint, "Mint");
-                colour.Add((short)Colour.teal, "Teal");
-                colour.Add((short)Colour.pink, "Pink");
-                colour.Add((short)Colour.magenta, "Magenta");
-                colour.Add((short)Colour.beige, "Beige");
-                colour.Add((short)Colour.white, "White");
-                colour.Add((short)Colour.transparent, "Transparent");
+                colour.Add(Colour.black, "Black");
+                // Transparent gets a name like the real colours, so it is found by the same lookup.
+                colour.Add(Colour.blue, "Blue");
+                colour.Add(Colour.green, "Green");
+                colour.Add(Colour.turquoise, "Turquoise");
+                colour.Add(Colour.red, "Red");
+                colour.Add(Colour.purple, "Purple");
+                colour.Add(Colour.gold, "Gold");
+                colour.Add(Colour.light_grey, "Light grey");
+                colour.Add(Colour.dark_grey, "Dark grey");
+                colour.Add(Colour.cyan, "Cyan");
+                colour.Add(Colour.mint, "Mint");
+                colour.Add(Colour.teal, "Teal");
+                colour.Add(Colour.pink, "Pink");
+                colour.Add(Colour.magenta, "Magenta");
+                colour.Add(Colour.beige, "Beige");
+                colour.Add(Colour.white, "White");
+                colour.Add(Colour.transparent, "Transparent");
 
                 // ==TILES & COLLECTIBLES==
 
@@ -1984,11 +1981,11 @@ namespace Game{
             // holds under "incomingTransmission". If a repeated key stopped the build before that
             // entry was added, the result depends on what GetText returns for an absent key. A
             // null result would throw on the Length read below.
-            var bullshit = GetText("incomingTransmission");
+            var incomingTransmission = GetText("incomingTransmission");
             // One space is added per character, so the blank is exactly as long as the text.
             // "Incoming transmission" has 21 characters, so the loop runs 21 times and the field
             // ends as 21 spaces. Any change to that text's wording changes this length too.
-            for (var i = 0; i < bullshit.Length; i++)
+            for (var i = 0; i < incomingTransmission.Length; i++)
                 incomingTransmissionBlank += " ";
         }
     }
