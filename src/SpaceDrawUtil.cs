@@ -422,7 +422,7 @@ namespace Game
         }
 
         /// <summary>
-        /// Unknown types draw nothing. Types 4 to 6 draw identically.
+        /// Unknown types draw nothing. Neutron stars, pulsars and magnetars draw identically.
         /// </summary>
         public static void DrawCentre(byte type, int centrePosX, int centrePosY, bool fromAbove, float scale)
         {
