@@ -133,7 +133,7 @@ namespace Game {
 				if ( AttributeUtil.Contains( GameState.addons, (byte) addon.ItemId ) || !AttributeUtil.Contains( GameState.addons, 0 ) ) {
 					return;
 				}
-				if ( GameState.chits < addon.BuyPrice ) {
+				if ( GameState.chits < addon.BuyPrice && !GameState.unlimitedMode ) {
 					ProgramUtil.Warn( ProgramState.language.GetText( "noFunds" ) );
 					return;
 				}

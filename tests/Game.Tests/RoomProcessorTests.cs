@@ -104,5 +104,18 @@ namespace Game.Tests {
 			Assert.Equal( 5000 - Constant.ADDONS_STOCK[0].BuyPrice, GameState.chits );
 			Assert.Single( GameState.addons, addon => addon != 0 );
 		}
+
+		[Fact]
+		public void UnlimitedModeFitsAnAddonThatCostsMoreThanTheChits () {
+			TestGame.NewGame( "unlimited" );
+			GameState.userInterface = 1;
+			GameState.room = (byte) Interior.CORRIDOR;
+			TestGame.GoTo( 7 );
+			Press( ConsoleKey.A );
+			GameState.chits = 1000;
+			Press( ConsoleKey.Spacebar );
+			Assert.True( AttributeUtil.Contains( GameState.addons, 1 ) );
+			Assert.Equal( 1000 - Constant.ADDONS_STOCK[0].BuyPrice, GameState.chits );
+		}
 	}
 }
